@@ -16,6 +16,7 @@ namespace Valnomex.DataAccess
         /// <summary>
         /// Access数据库
         /// </summary>
-        Access
+        Access,
+        OleDb = Access
     }
 }

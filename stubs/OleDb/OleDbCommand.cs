@@ -1,0 +1,69 @@
+// Stands in for the Jet OLE DB provider (Microsoft.Jet.OLEDB.4.0): runs the program's Access SQL on SQLite.
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+    internal class OleDbCommand
+    {
+        internal readonly SqliteCommand Sqlite = new SqliteCommand();
+        private string commandText;
+
+        public OleDbCommand()
+        {
+        }
+
+        public OleDbCommand(string cmdText, OleDbConnection connection)
+        {
+            CommandText = cmdText;
+            Connection = connection;
+        }
+
+        public OleDbConnection Connection { get; set; }
+
+        public OleDbTransaction Transaction { get; set; }
+
+        public CommandType CommandType { get; set; }
+
+        public List<OleDbParameter> Parameters { get; } = new List<OleDbParameter>();
+
+        public string CommandText
+        {
+            get { return commandText; }
+            set { commandText = value; Sqlite.CommandText = JetSql(value); }
+        }
+
+        public object ExecuteScalar()
+        {
+            return Prepare().ExecuteScalar();
+        }
+
+        public int ExecuteNonQuery()
+        {
+            return Prepare().ExecuteNonQuery();
+        }
+
+        public OleDbDataReader ExecuteReader(CommandBehavior behavior)
+        {
+            return new OleDbDataReader(Prepare().ExecuteReader(behavior));
+        }
+
+        internal SqliteCommand Prepare()
+        {
+            Sqlite.Connection = Connection.Sqlite;
+            Sqlite.Transaction = Transaction?.Sqlite;
+            Sqlite.Parameters.Clear();
+            foreach (OleDbParameter p in Parameters)
+                Sqlite.Parameters.Add(new SqliteParameter(p.ParameterName, p.Value));
+            return Sqlite;
+        }
+
+        //Access 写法 → SQLite：delete * from → delete from；字符串相连的 + → ||（引号内不动）
+        private static string JetSql(string sql)
+        {
+            sql = Regex.Replace(sql, @"\bdelete\s+\*\s+from\b", "delete from", RegexOptions.IgnoreCase);
+            return Regex.Replace(sql, @"('(?:[^']|'')*')|\+(?=\s*')", m => m.Groups[1].Success ? m.Value : "||");
+        }
+    }
+}
