@@ -5,7 +5,6 @@ using Valnomex.DataAccess;
 using System.Data;
 using System.IO;
 using Microsoft.Win32;
-using Valnomex.DataAccess.Helpers;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Globalization;
@@ -172,6 +171,7 @@ namespace BuildLandBusiness
                             int num2 = 0; if (str2.IndexOf('.') > -1) { num2 = str2.IndexOf('.'); } else { num2 = str2.Length; }
                             if (num != 7 || num2 != 8)
                             {
+                                tran.Close(false);
                                 return "导入的文档中坐标格式不符合规范！";
                             }
 
@@ -297,6 +297,7 @@ namespace BuildLandBusiness
                                     int num2 = 0; if (str2.IndexOf('.') > -1) { num2 = str2.IndexOf('.'); } else { num2 = str2.Length; }
                                     if (num1 != 7 || num2 != 8)
                                     {
+                                        tran.Close(false);
                                         return "导入的文档中坐标格式不符合规范！";
                                     }
 

@@ -192,7 +192,7 @@ namespace BuildLandBusiness
                 }
                 else if (type.Trim().ToString() == "08")
                 {
-                    updateSql1 = "UPDATE UT_LAND_APPLICATION SET AppName='" + name + "' where ID='" + key + "'";
+                    updateSql1 = "UPDATE UT_LAND_APPLICATION SET AppName='" + name + "' where Pro_Id='" + key + "'";
                 }
                 else if (type.Trim().ToString() == "09")
                 {

@@ -742,7 +742,7 @@ namespace BuildDevelop
                         FileName = FileName + lvFileList.SelectedRows[0].Cells["colFile_Type"].Value.ToString();
 
                     File.Copy(Files, SysfilePath + "temp\\" + FileName, true);
-                    Process.Start(SysfilePath + "temp\\" + FileName);
+                    FileViewer.Open(SysfilePath + "temp\\" + FileName);
                 }
                 else
                 {

@@ -237,7 +237,7 @@ namespace BuildDevelop
         {
             if (treeNode != null)
             {
-                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "tvButtonRoot")
+                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")
                 {
                     #region 重建工具条和快捷菜单
                     switch (treeNode.Name.ToString())
@@ -379,7 +379,7 @@ namespace BuildDevelop
                     {
                         if (dt.Rows[0]["Business_Type"].ToString().Equals("0901"))
                         {
-                            lAND_MR.MR_InFo_New frm1 = new lAND_MR.MR_InFo_New(tvTop.SelectedNode.Tag.ToString());
+                            MR_InFo frm1 = new MR_InFo(tvTop.SelectedNode.Tag.ToString());
                             frm1.TopLevel = false;
                             frm1.Show();
                             plLeft.Controls.Add(frm1);
@@ -1023,7 +1023,7 @@ namespace BuildDevelop
                     frm = new MR_InFo(nodeId);
                     break;
                 case "MR_InFo_New":
-                    frm = new lAND_MR.MR_InFo_New(nodeId);
+                    frm = new MR_InFo(nodeId);
                     break;
                 case "LAND_COORD":
                     frm = new LAND_COORD(nodeId);
@@ -1294,7 +1294,7 @@ namespace BuildDevelop
                     }
                 }
             }
-            if (e.Node != null && e.Node.Name != "tvButtonRoot" && e.Node.Tag != null)
+            if (e.Node != null && e.Node.Name != "rootNode" && e.Node.Tag != null)
             {
                 string style = tvButtom.SelectedNode.Tag.ToString();
                 //根据表名 判断出里子窗体类型
@@ -1315,7 +1315,7 @@ namespace BuildDevelop
         {
             try
             {
-                System.Diagnostics.Process.Start(SysfilePath);
+                FileViewer.Open(SysfilePath);
             }
             catch
             {
@@ -1328,7 +1328,7 @@ namespace BuildDevelop
         /// </summary>
         private void tsmAbout_Click(object sender, EventArgs e)
         {
-            MR_About MR_About = new MR_About();
+            About MR_About = new About();
             MR_About.ShowDialog();
         }
         /// <summary>
@@ -1336,7 +1336,7 @@ namespace BuildDevelop
         /// </summary>
         private void tsUpdate_Click(object sender, EventArgs e)
         {
-            lAND_MRUpdate MR_About = new lAND_MRUpdate();
+            UpdateJournal MR_About = new UpdateJournal();
             MR_About.ShowDialog();
         }
         #region ListInBuilding.frmProjectEditor专用方法

@@ -10,7 +10,7 @@ namespace BuildLandBusiness
     public class UT_LAND_APPLICATION_Services
     {
         string strSQL = null;
-        IDataAccess trans = Valnomex.SystemLayer.SysParams.AccessConnection();
+        IDataAccess trans = SysParams.AccessConnection();
 
         public UT_LAND_APPLICATION_Services()
 		{

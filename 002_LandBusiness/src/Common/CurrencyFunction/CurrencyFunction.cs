@@ -16,7 +16,7 @@ namespace BuildLandBusiness
         public static DataTable RunSqlByImportDB(string strSql,string MdbPath)
         {
             DataTable dt = new DataTable();
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.ImportConnection(MdbPath);
+            IDataAccess dataAccess = SysParams.ImportConnection(MdbPath);
             try
             {
                 dataAccess.RunSql(strSql, ref dt);
@@ -38,7 +38,7 @@ namespace BuildLandBusiness
         public static void RunSqlBy(DataTable dt)     
         {
 
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.ExportConnection();
+            IDataAccess dataAccess = SysParams.ExportConnection();
             dataAccess.Update(dt);
 
         }
@@ -102,7 +102,7 @@ namespace BuildLandBusiness
         /// <returns></returns>
         public static void RunSql(string strSql)
         {
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql);
         }
          /// <summary>
@@ -113,7 +113,7 @@ namespace BuildLandBusiness
         public static DataTable GetCurrentDataSql(string strSql)
         {
             DataTable dt = new DataTable();
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
             return dt;
 
@@ -124,7 +124,7 @@ namespace BuildLandBusiness
         {
             DataTable dt = new DataTable();
             string strSql = "select * from " + tableName + " where " + columnName + " = " + columnValue;
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
             return dt;
         }
@@ -140,7 +140,7 @@ namespace BuildLandBusiness
         {
             DataTable dt = new DataTable();
             string strSql = "select * from " + tableName + " where " + columnName + " = '" + (columnValue ?? "").Replace("'", "''") + "'";
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.ImportConnection(MdbPath);
+            IDataAccess dataAccess = SysParams.ImportConnection(MdbPath);
             dataAccess.RunSql(strSql, ref dt);
             return dt;
         }
@@ -164,7 +164,7 @@ namespace BuildLandBusiness
             {
                 strSql = "select * from " + tableName + " where " + columnName + " = '" + (columnValue ?? "").Replace("'", "''") + "' ";
             }
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
             return dt;
         }
@@ -178,7 +178,7 @@ namespace BuildLandBusiness
         {
             DataTable dt = new DataTable();
             string strSql = "select * from " + tableName;
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
             return dt;
         }
@@ -195,7 +195,7 @@ namespace BuildLandBusiness
         {
             DataTable dt = new DataTable();
             string strSql = "select distinct " + columnName + " from " + tableName + " where " + columnName1 + "='" + (columnValue ?? "").Replace("'", "''") + "'";
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
             return dt;
         }
@@ -203,7 +203,7 @@ namespace BuildLandBusiness
         {
             DataTable dt = new DataTable();
             string strSql = "select *  from " + tableName + " where " + columnName1 + "=" + columnValue1 + "and " + columnName2 + "='" + (columnValue2 ?? "").Replace("'", "''") + "'";
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
             return dt;
         }
@@ -212,7 +212,7 @@ namespace BuildLandBusiness
         {
             DataTable dt = new DataTable();
             string strSql = "select *  from " + tableName + " where " + columnName1 + "='" + (columnValue1 ?? "").Replace("'", "''") + "'and " + columnName2 + "=" + columnValue2 + " and " + columnName3 + "='" + (columnValue3 ?? "").Replace("'", "''") + "' and " + columnName4 + "='" + (columnValue4 ?? "").Replace("'", "''") + "'";
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
             return dt;
         }
@@ -226,7 +226,7 @@ namespace BuildLandBusiness
         {
             DataTable dt = new DataTable();
             string strSql = "select max(" + columnName + ") as maxValue from " + tableName;
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
             return int.Parse(dt.Rows[0]["maxValue"].ToString());
 
@@ -239,7 +239,7 @@ namespace BuildLandBusiness
         public static string GetProjectId(string proj_Data_Id)
         {
             string sql = "SELECT Proj_Id FROM  UT_PRO_DATA WHERE id='" + (proj_Data_Id ?? "").Replace("'", "''") + "'";
-            return Valnomex.SystemLayer.SysParams.AccessConnection().GetValue(sql);
+            return SysParams.AccessConnection().GetValue(sql);
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace BuildLandBusiness
             int maxID=0;
             DataTable dt = new DataTable();
             string strSql = "SELECT MAX(CInt(Mid (Id,27, len(Id)-26))) AS maxID  FROM " + tableName;
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
             if (dt.Rows[0]["maxID"].ToString()=="")
             {
@@ -276,7 +276,7 @@ namespace BuildLandBusiness
         {
             DataTable dt = new DataTable();
             string strSql = "select count(id) as maxValue from " + tableName;
-            IDataAccess dataAccess = Valnomex.SystemLayer.SysParams.AccessConnection();
+            IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
             if (string.IsNullOrEmpty(dt.Rows[0]["maxValue"].ToString()))
                 return 0;

@@ -10,7 +10,6 @@ using BuildDevelop.Mineral;
 using System.Diagnostics;
 using System.IO.Compression;
 using Valnomex.DataAccess;
-using BuildDevelop.UserManage;
 
 namespace BuildDevelop
 {
@@ -239,7 +238,7 @@ namespace BuildDevelop
         {
             if (treeNode != null)
             {
-                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "tvButtonRoot")
+                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")
                 {
                     switch (treeNode.Name.ToString())
                     {
@@ -1196,7 +1195,7 @@ namespace BuildDevelop
             }
             if (e.Node != null)
             {
-                if (e.Node.Name != "tvButtonRoot")
+                if (e.Node.Name != "rootNode")
                 {
                     if (e.Node.Tag != null)
                     {
@@ -1218,7 +1217,7 @@ namespace BuildDevelop
 
             try
             {
-                Process.Start(SysfilePath);
+                FileViewer.Open(SysfilePath);
             }
             catch
             {
@@ -1231,13 +1230,13 @@ namespace BuildDevelop
 
         private void tsmAbout_Click(object sender, EventArgs e)
         {
-            Mineral_About mineral_About = new Mineral_About();
+            About mineral_About = new About();
             mineral_About.ShowDialog();
         }
 
         private void tsUpdate_Click(object sender, EventArgs e)
         {
-            Mineral_Update mineral_Update = new Mineral_Update();
+            UpdateJournal mineral_Update = new UpdateJournal();
             mineral_Update.ShowDialog();
         }
     }

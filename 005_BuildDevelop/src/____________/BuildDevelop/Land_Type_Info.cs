@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using BuildLandBusiness.LAND_DEVEL;
-using BuildLandCommon;
 using System.Text.RegularExpressions;
 
 namespace BuildDevelop

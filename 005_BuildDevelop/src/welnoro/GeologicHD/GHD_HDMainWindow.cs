@@ -248,7 +248,7 @@ namespace BuildDevelop
         {
             if (treeNode != null)
             {
-                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "tvButtonRoot")
+                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")
                 {
                     string name = treeNode.Name.ToString();
                     switch (name)
@@ -1215,7 +1215,7 @@ namespace BuildDevelop
                     }
                 }
             }
-            if (e.Node != null && e.Node.Name != "tvButtonRoot" && e.Node.Tag != null)
+            if (e.Node != null && e.Node.Name != "rootNode" && e.Node.Tag != null)
             {
                 string style = tvButtom.SelectedNode.Tag.ToString();
                 BaseForm subForm = (BaseForm)LoadFrm(style, proId);  // 载入一个窗体，这个窗体与树状列表有关。
@@ -1236,7 +1236,7 @@ namespace BuildDevelop
         {
             try
             {
-                System.Diagnostics.Process.Start(SysfilePath);
+                FileViewer.Open(SysfilePath);
             }
             catch
             {
@@ -1250,12 +1250,12 @@ namespace BuildDevelop
         /// <param name="e"></param>
         private void tsmAbout_Click(object sender, EventArgs e)
         {
-            HD_About about = new HD_About();
+            About about = new About();
             about.ShowDialog();
         }
         private void tsUpdate_Click(object sender, EventArgs e)
         {
-            Geologic_Update geologic_ = new Geologic_Update();
+            UpdateJournal geologic_ = new UpdateJournal();
             geologic_.ShowDialog();
         }
 

@@ -50,6 +50,7 @@ namespace BuildLandBusiness
                     if (BuessId.Trim().IndexOf(BuessType) == -1)
                     {
                         MessageBox.Show("导入的项目不是该业务的项目！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        tran.Close(false);
                         return;
                     }
 
@@ -94,6 +95,7 @@ namespace BuildLandBusiness
                         if (vermdbNotver != verdbNotver)
                         {
                             MessageBox.Show("无法导入，因为版本不对，请确认版本后再导入！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            tran.Close(false);
                             return;
                         }
                     }
@@ -101,6 +103,7 @@ namespace BuildLandBusiness
                     {
 
                         MessageBox.Show("无法导入，因为版本不对，请确认版本后再导入！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        tran.Close(false);
                         return;
                     }
                     // 判断项目ID是否重复
@@ -117,6 +120,7 @@ namespace BuildLandBusiness
                         }
                         else
                         {
+                            tran.Close(false);
                             return;
                         }
                     }
@@ -128,6 +132,7 @@ namespace BuildLandBusiness
                         }
                         else
                         {
+                            tran.Close(false);
                             return ; 
                         }
                     }

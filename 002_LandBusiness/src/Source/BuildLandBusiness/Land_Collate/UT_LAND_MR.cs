@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data ;
 using Valnomex.DataAccess;
-using CalcBlock;
+using PointDb = BuildLandBusiness.CalcBlock.PointDb;
 using System.Xml;
 using System.Collections;
 using System.Globalization;
@@ -188,7 +188,7 @@ namespace BuildLandBusiness
             {
                 string cord = GetCK_XMLCoordinate(filePath);
                 if (cord.Length == 0)
-                    return "导入失败，采矿权报盘XML文件中没有坐标相关信息！";
+                    { trans.Close(false); return "导入失败，采矿权报盘XML文件中没有坐标相关信息！"; }
                 try
                 {
                     string[] ckend = null;
@@ -225,7 +225,7 @@ namespace BuildLandBusiness
             {
                 string[] stringCoord = UT_LAND_MR.ReadFile(filePath).ToArray();
                 if (stringCoord.Length == 0)
-                    return "导入失败，不是标准的采矿权报盘文件！";
+                    { trans.Close(false); return "导入失败，不是标准的采矿权报盘文件！"; }
 
                 try
                 {
@@ -270,7 +270,7 @@ namespace BuildLandBusiness
                 string cord = GetCK_XMLCoordinate(filePath);
                 SavePointsStr(cord, projId);
                 if (cord.Length == 0)
-                    return "导入失败，探矿权报盘XML文件中没有坐标相关信息！";
+                    { trans.Close(false); return "导入失败，探矿权报盘XML文件中没有坐标相关信息！"; }
                 try
                 {
                     string[] ckend = null;
@@ -329,7 +329,7 @@ namespace BuildLandBusiness
             {
                 string[] stringCoord = UT_LAND_MR.ReadFile(filePath).ToArray();
                 if (stringCoord.Length == 0)
-                    return "导入失败，不是标准的采矿权报盘文件！";
+                    { trans.Close(false); return "导入失败，不是标准的采矿权报盘文件！"; }
 
                 try
                 {

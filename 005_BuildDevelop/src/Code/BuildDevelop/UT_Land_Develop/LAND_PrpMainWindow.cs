@@ -179,7 +179,7 @@ namespace BuildDevelop
         {
             if (treeNode != null)
             {
-                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "tvButtonRoot")
+                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")
                 {
                     switch (treeNode.Name.ToString())
                     {
@@ -1138,7 +1138,7 @@ namespace BuildDevelop
                     }
                 }
             }
-            if (e.Node != null && e.Node.Name != "tvButtonRoot" && e.Node.Tag != null)
+            if (e.Node != null && e.Node.Name != "rootNode" && e.Node.Tag != null)
             {
                 string style = this.tvButtom.SelectedNode.Tag.ToString();
                 BaseForm form = (BaseForm)LoadFrm(style, this.proId);
@@ -1156,7 +1156,7 @@ namespace BuildDevelop
         {
             try
             {
-                System.Diagnostics.Process.Start(this.SysfilePath);
+                FileViewer.Open(this.SysfilePath);
             }
             catch
             {
@@ -1166,13 +1166,13 @@ namespace BuildDevelop
 
         private void tsmAbout_Click(object sender, EventArgs e)
         {
-            PR_About about = new PR_About();
+            About about = new About();
             about.ShowDialog();
         }
 
         private void tsUpdate_Click(object sender, EventArgs e)
         {
-            LAND_PrpUpdate about = new LAND_PrpUpdate();
+            UpdateJournal about = new UpdateJournal();
             about.ShowDialog();
         }
     }

@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Collections.Generic;
 using BuildLandBusiness;
-using Valnomex.DataAccess.MicrosoftOleDB;
 using Valnomex.DataAccess;
 using BuildLandControlLibrary;
 using System.Diagnostics;
@@ -212,7 +211,7 @@ namespace BuildDevelop
         {
             if (treeNode != null)
             {
-                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "tvButtonRoot")
+                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")
                 {
                     switch (treeNode.Name.ToString())
                     {
@@ -1226,7 +1225,7 @@ namespace BuildDevelop
                 }
 
             }
-            if (e.Node != null && e.Node.Name != "tvButtonRoot" && e.Node.Tag != null)
+            if (e.Node != null && e.Node.Name != "rootNode" && e.Node.Tag != null)
             {
                 //载入子窗体
                 string style = this.tvButtom.SelectedNode.Tag.ToString();
@@ -1249,7 +1248,7 @@ namespace BuildDevelop
         {
             try
             {
-                System.Diagnostics.Process.Start(SysfilePath);
+                FileViewer.Open(SysfilePath);
             }
             catch
             {

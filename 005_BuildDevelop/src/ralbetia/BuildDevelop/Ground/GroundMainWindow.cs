@@ -198,7 +198,7 @@ namespace BuildDevelop
         {
             if (treeNode != null)
             {
-                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "tvButtonRoot")//当项目主键时，检查是否可用
+                if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")//当项目主键时，检查是否可用
                 {
 
                     string nodeName = treeNode.Name.ToString();
@@ -822,7 +822,7 @@ namespace BuildDevelop
         {
             if (tvTop.Focused && tvTop.SelectedNode != null && tvTop.SelectedNode.Name == "nodeRoot")//添加项目
             {
-                NewProject frm = new NewProject(this, tvTop.SelectedNode.Tag.ToString(), type);
+                DialogProject frm = new DialogProject(this, tvTop.SelectedNode.Tag.ToString(), type);
                 frm.ShowDialog();
                 CreateTreeTop(type, frm.pro_ID);
 
@@ -1126,7 +1126,7 @@ namespace BuildDevelop
                 }
             }
 
-            if (e.Node != null && e.Node.Name != "tvButtonRoot" && e.Node.Tag != null)
+            if (e.Node != null && e.Node.Name != "rootNode" && e.Node.Tag != null)
             {
                 string nName = this.tvButtom.SelectedNode.Tag.ToString();
                 BaseForm frm = (BaseForm)LoadFrm(nName, proId);
@@ -1142,7 +1142,7 @@ namespace BuildDevelop
         {
             try
             {
-                System.Diagnostics.Process.Start(SysfilePath);
+                FileViewer.Open(SysfilePath);
             }
             catch
             {
@@ -1151,13 +1151,13 @@ namespace BuildDevelop
         }
         private void tsmAbout_Click(object sender, EventArgs e)
         {
-            Ground_About frm = new Ground_About();
+            About frm = new About();
             frm.ShowDialog();
         }
 
         private void tsUpdate_Click(object sender, EventArgs e)
         {
-            GroundUpdate frm = new GroundUpdate();
+            UpdateJournal frm = new UpdateJournal();
             frm.ShowDialog();
         }
     }

@@ -535,6 +535,10 @@ namespace BuildLandControlLibrary
     {
         字符 = 0,
         整型 = 1,
-        浮点 = 2
+        浮点 = 2,
+        String = 3,
+        Decimal = 4,
+        Normal = 5,
+        FILE = 6
     }
 }

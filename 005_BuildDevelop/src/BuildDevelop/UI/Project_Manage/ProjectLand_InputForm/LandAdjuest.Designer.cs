@@ -128,7 +128,7 @@ namespace BuildDevelop
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.Third_type.DefaultCellStyle = dataGridViewCellStyle5;
             this.Third_type.HeaderText = "三级类";
-            this.Third_type.Name = "Third_type";
+            this.Third_type.Name = "Third_Type";
             this.Third_type.Width = 140;
             // 
             // Adjust_Top

@@ -622,7 +622,7 @@ namespace BuildDevelop
             Dictionary<string, string> names = new Dictionary<string, string>();
             names.Add("Frist_Type", "一级类");
             names.Add("Second_Type", "二级类");
-            names.Add("Third_type", "三级类");
+            names.Add("Third_Type", "三级类");
             names.Add("Adjust_Top", "整理前");
             names.Add("Adjust_Last", "整理后");
             names.Add("Areac_Change", "面积增减");

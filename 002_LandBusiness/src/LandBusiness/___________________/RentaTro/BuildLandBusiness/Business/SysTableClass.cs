@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.IO;
 using Valnomex.DataAccess;
-using BuildLandBusiness.FileInput;
 
 namespace BuildLandBusiness
 {

@@ -62,6 +62,15 @@ namespace BuildLandBusiness
                         + " where ID = '"
                         + SqlText.Escape(projId) + "'";
                     }
+                    else if (SqlDt.Rows[i]["Table_Name"].ToString() == "UT_LAND_MR_PLOTSPE"
+                        || SqlDt.Rows[i]["Table_Name"].ToString() == "UT_LAND_MR_PLOTPNT"
+                        || SqlDt.Rows[i]["Table_Name"].ToString() == "UT_LAND_MR_PLOT")
+                    {
+                        strSql = "delete from "
+                        + SqlDt.Rows[i]["Table_Name"].ToString()
+                        + "  where projid='"
+                        + SqlText.Escape(projId) + "'";
+                    }
                     else
                     {
                         strSql = "delete from "
@@ -162,6 +171,15 @@ namespace BuildLandBusiness
                         strSql = "delete from "
                         + SqlDt.Rows[i]["Table_Name"].ToString()
                         + " where ID = '"
+                        + SqlText.Escape(projId) + "'";
+                    }
+                    else if (SqlDt.Rows[i]["Table_Name"].ToString() == "UT_LAND_MR_PLOTSPE"
+                        || SqlDt.Rows[i]["Table_Name"].ToString() == "UT_LAND_MR_PLOTPNT"
+                        || SqlDt.Rows[i]["Table_Name"].ToString() == "UT_LAND_MR_PLOT")
+                    {
+                        strSql = "delete from "
+                        + SqlDt.Rows[i]["Table_Name"].ToString()
+                        + "  where projid='"
                         + SqlText.Escape(projId) + "'";
                     }
                     else

@@ -1,0 +1,76 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BuildLandControlLibrary
+{
+    public class TreeViewEx : TreeView
+    {
+        private Label lblTitle = new Label();
+        private Image titleImageLeft;
+        private Image titleImageRight;
+
+        public TreeViewEx()
+        {
+            lblTitle.Dock = DockStyle.Top;
+            lblTitle.Height = 22;
+            lblTitle.TextAlign = ContentAlignment.MiddleLeft;
+            lblTitle.ForeColor = Color.White;
+            lblTitle.BackColor = Color.FromArgb(2, 104, 138);
+            lblTitle.Paint += new PaintEventHandler(lblTitle_Paint);
+        }
+
+        /// <summary>
+        /// 边框及标题栏颜色
+        /// </summary>
+        public Color BorderColor
+        {
+            get { return lblTitle.BackColor; }
+            set { lblTitle.BackColor = value; }
+        }
+
+        /// <summary>
+        /// 标题栏左边的图片
+        /// </summary>
+        public Image TitleImageLeft
+        {
+            get { return titleImageLeft; }
+            set { titleImageLeft = value; lblTitle.Padding = new Padding(value == null ? 4 : value.Width + 4, 0, 0, 0); }
+        }
+
+        /// <summary>
+        /// 标题栏右边的图片
+        /// </summary>
+        public Image TitleImageRight
+        {
+            get { return titleImageRight; }
+            set { titleImageRight = value; lblTitle.Invalidate(); }
+        }
+
+        /// <summary>
+        /// 标题栏文字
+        /// </summary>
+        public string TitleText
+        {
+            get { return lblTitle.Text; }
+            set { lblTitle.Text = value; }
+        }
+
+        //标题栏放在树的上方
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null && lblTitle.Parent != Parent)
+                Parent.Controls.Add(lblTitle);
+        }
+
+        private void lblTitle_Paint(object sender, PaintEventArgs e)
+        {
+            int h = lblTitle.Height;
+            if (titleImageLeft != null)
+                e.Graphics.DrawImage(titleImageLeft, 2, (h - titleImageLeft.Height) / 2, titleImageLeft.Width, titleImageLeft.Height);
+            if (titleImageRight != null)
+                e.Graphics.DrawImage(titleImageRight, lblTitle.Width - titleImageRight.Width - 2, (h - titleImageRight.Height) / 2, titleImageRight.Width, titleImageRight.Height);
+        }
+    }
+}
