@@ -265,7 +265,7 @@ namespace BuildDevelop.Ground
                 }
 
             }
-
+            IsChangeData = false;
         }
         DataTable dtCheck = null;
         private void FindSelecedControl(Control control)
