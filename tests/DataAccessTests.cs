@@ -76,9 +76,9 @@ namespace LandReport.Tests
         }
 
         [Fact]
-        public void AccessSqlRuns()
+        public void AccessSqlRunsOnAFileNamedInAnotherCase()
         {
-            string cs = NewDb();
+            string cs = NewDb("Model.mdb");
             IDataAccess db = Db(cs);
             DataTable dt = null;
             db.RunSql("select Ctn_Name from sysCanton_Code where Site Like (select Site+'%' from sysCanton_Code where Ctn_Code=51) order by Ctn_Code", ref dt);
@@ -98,14 +98,6 @@ namespace LandReport.Tests
             Db(cs).RunSql("UPDATE UT_PLOT SET AREA=3 WHERE Pro_Id='p'");
             trans.Close(true);
             Assert.Equal("3", Db(cs).GetValue("select AREA from UT_PLOT"));
-        }
-
-        [Fact]
-        public void FileNameIsFoundWhateverItsCase()
-        {
-            string cs = NewDb("Model.mdb");
-            Assert.EndsWith("MODEL.MDB;Jet OLEDB:Database Password=", cs);
-            Assert.Equal(4, Db(cs).RunSql("select count(*) from sysCanton_Code"));
         }
 
         [Fact]

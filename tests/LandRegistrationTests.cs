@@ -2,12 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using BuildDevelop.Ground;
 using BuildLandBusiness;
-using Valnomex.DataAccess;
 using Xunit;
+using static LandReport.Tests.Dialogs;
 
 namespace LandReport.Tests
 {
@@ -16,69 +15,27 @@ namespace LandReport.Tests
         static readonly string[] Required = { "AppName", "DocumentNo", "Address", "LegalRRT", "Contact", "Land_Located", "Land_Area", "Land_Use", "Content" };
         readonly UT_LAND_APPLICATION_Services app = new UT_LAND_APPLICATION_Services();
 
-        //按新建项目的做法建 0818 项目及其申请书主表、子表行
-        string NewProject()
-        {
-            IDataAccess tran = SysParams.AccessConnection(true);
-            string proId = new Pro_Info_Services().InsertData("抵押登记" + Guid.NewGuid().ToString("N"), "0818", tran);
-            app.InsertDataChild(app.InsertData(proId, "510104", tran), proId, tran);
-            tran.Close(true);
-            return proId;
-        }
-
-        static T Get<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
-        //像主窗体那样把页面嵌入显示
-        static LandRegistration Open(string proId)
-        {
-            LandRegistration f = new LandRegistration(proId, "0818");
-            Form host = new Form();
-            host.Show();
-            f.TopLevel = false;
-            f.Show();
-            host.Controls.Add(f);
-            return f;
-        }
+        static LandRegistration Open(string proId) => Embed(new LandRegistration(proId, "0818"));
 
         static LandRegistration Filled(string proId)
         {
             LandRegistration f = Open(proId);
             foreach (string name in Required)
-                Get<TextBox>(f, name).Text = name == "Land_Area" ? "120.5" : name + "值";
+                Find<TextBox>(f, name).Text = name == "Land_Area" ? "120.5" : name + "值";
             return f;
-        }
-
-        //run 里弹出的提示框由定时器关掉，返回关掉的个数
-        static int CloseMessageBoxes(Action run)
-        {
-            int closed = 0;
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f.Modal) { f.Close(); closed++; break; }
-                };
-                timer.Start();
-                run();
-            }
-            return closed;
         }
 
         [Fact]
         public void SaveWritesBothTablesAndReloads()
         {
-            string proId = NewProject();
+            string proId = NewProject("0818");
             LandRegistration f = Filled(proId);
-            Assert.Equal("土地抵押权登记", Get<Label>(f, "lblLandType").Text);
-            Get<CheckBox>(f, "APMortgagee").Checked = true;
-            Get<RadioButton>(f, "ID_Card").Checked = true;
-            Get<DateTimePicker>(f, "Land_StartDate").Value = new DateTime(2020, 1, 1);
+            Assert.Equal("土地抵押权登记", Find<Label>(f, "lblLandType").Text);
+            Find<CheckBox>(f, "APMortgagee").Checked = true;
+            Find<RadioButton>(f, "ID_Card").Checked = true;
+            Find<DateTimePicker>(f, "Land_StartDate").Value = new DateTime(2020, 1, 1);
             bool saved = false;
-            Assert.Equal(0, CloseMessageBoxes(() => saved = f.SaveData()));
+            Assert.Empty(Answer(() => saved = f.SaveData()));
             Assert.True(saved);
 
             DataRow row = app.GetData(proId).Rows[0];
@@ -92,23 +49,23 @@ namespace LandReport.Tests
             Assert.Equal(0, Convert.ToInt32(child["APOwner"]));
 
             LandRegistration again = Open(proId);
-            Assert.Equal("Content值", Get<TextBox>(again, "Content").Text);
-            Assert.True(Get<CheckBox>(again, "APMortgagee").Checked);
-            Assert.False(Get<RadioButton>(again, "APPassport").Checked);
+            Assert.Equal("Content值", Find<TextBox>(again, "Content").Text);
+            Assert.True(Find<CheckBox>(again, "APMortgagee").Checked);
+            Assert.False(Find<RadioButton>(again, "APPassport").Checked);
         }
 
         [Fact]
         public void SaveRefusesEachMissingRequiredField()
         {
-            string proId = NewProject();
+            string proId = NewProject("0818");
             LandRegistration f = Filled(proId);
             foreach (string missing in Required)
             {
-                TextBox box = Get<TextBox>(f, missing);
+                TextBox box = Find<TextBox>(f, missing);
                 string value = box.Text;
                 box.Text = "";
                 bool saved = true;
-                Assert.Equal(1, CloseMessageBoxes(() => saved = f.SaveData()));
+                Assert.Single(Answer(() => saved = f.SaveData()));
                 Assert.False(saved, missing);
                 box.Text = value;
             }
@@ -118,16 +75,15 @@ namespace LandReport.Tests
         [Fact]
         public void NumericFieldsClearNonNumbers()
         {
-            LandRegistration f = Open(NewProject());
-            MethodInfo validating = typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance);
+            LandRegistration f = Open(NewProject("0818"));
             foreach (string name in new[] { "Land_Area", "GetPrices", "Land_AS_Prices", "Land_SDArea", "Land_SDPrices" })
             {
-                TextBox box = Get<TextBox>(f, name);
+                TextBox box = Find<TextBox>(f, name);
                 box.Text = "12.5";
-                Assert.Equal(0, CloseMessageBoxes(() => validating.Invoke(box, new object[] { new CancelEventArgs() })));
+                Assert.Empty(Answer(() => Call(box, "OnValidating", new CancelEventArgs())));
                 Assert.Equal("12.5", box.Text);
                 box.Text = "12亩";
-                Assert.Equal(1, CloseMessageBoxes(() => validating.Invoke(box, new object[] { new CancelEventArgs() })));
+                Assert.Single(Answer(() => Call(box, "OnValidating", new CancelEventArgs())));
                 Assert.Equal("", box.Text);
             }
         }
@@ -135,7 +91,7 @@ namespace LandReport.Tests
         [Fact]
         public void PrintFormDrawsThePage()
         {
-            LandRegistration f = Filled(NewProject());
+            LandRegistration f = Filled(NewProject("0818"));
             using (Bitmap bmp = new Bitmap(900, 1500))
             {
                 using (Graphics g = Graphics.FromImage(bmp))

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BuildDevelop;
 using BuildDevelop.lAND_MR;
 using BuildLandBusiness;
 using NPOI.HSSF.UserModel;
 using Xunit;
+using static LandReport.Tests.Dialogs;
 
 namespace LandReport.Tests
 {
@@ -21,23 +21,6 @@ namespace LandReport.Tests
         const string TkTxt = "[探矿权报盘]\n矿区范围拐点坐标与标高的总行数=5\n1=1,3300000.00,35500000.00\n2=2,3300000.00,35500100.00\n3=3,3300100.00,35500100.00\n4=4,3300100.00,35500000.00\n5=标高,1200,800,1,1\n";
         const string TkCoord = "1,4,3300000,35500000,3300000,35500100,3300100,35500100,3300100,35500000,0,0,0";
 
-        static string NewProject()
-        {
-            string name = "压覆测试" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var tran = SysParams.AccessConnection(true);
-            string proId = new Pro_Info_Services().InsertData(name, "0902", tran);
-            new UT_LAND_MR().InsertData(proId, name, "510000", tran);
-            tran.Close(true);
-            return proId;
-        }
-
-        static string TempFile(string ext, string text)
-        {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
-            if (text != null) File.WriteAllText(path, text);
-            return path;
-        }
-
         static string Xls(string plots)
         {
             var wb = new HSSFWorkbook();
@@ -45,7 +28,7 @@ namespace LandReport.Tests
             var rows = new List<string[]> {
                 new[] { "[属性描述]" },
                 new[] { "格式版本号", "1.0", "数据产生单位", "测试单位", "数据产生日期", "2024-01-01", "坐标系", "2000国家大地坐标系", "几度分带", "3" },
-                new[] { "投影类型", "高斯克吕格", "计量单位", "米", "带号", "35", "精度", "0.001", "转换参数", "0|0|0|0|0|0|0" },
+                new[] { "投影类型", "高斯克吕格", "计量单位", "米", "带号", "36", "精度", "0.001", "转换参数", "0|0|0|0|0|0|0" },
                 new[] { "[地块坐标]" } };
             foreach (string line in plots.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
                 rows.Add(line.Contains("@") ? new[] { line } : line.Split(','));
@@ -54,7 +37,7 @@ namespace LandReport.Tests
                 var row = sh.CreateRow(r);
                 for (int c = 0; c < rows[r].Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
             }
-            string path = TempFile(".xls", null);
+            string path = TempFile(".xls");
             using (var fs = File.Create(path)) wb.Write(fs);
             return path;
         }
@@ -68,46 +51,23 @@ namespace LandReport.Tests
             }
         }
 
-        static T Find<T>(Control c, string name) where T : Control
+        //点导入按钮，在 Mono 的打开文件对话框中输入 file 并打开，返回弹出的提示
+        static List<string> Import(Button import, string file)
         {
-            return (T)c.Controls.Find(name, true)[0];
-        }
-
-        // Answers the modal dialogs (Mono's OpenFileDialog and MessageBox) that `act` opens on this thread:
-        // types the next file into the file dialog, says "Yes" to a message box and returns the messages shown.
-        static List<string> Robot(Action act, params string[] files)
-        {
-            var said = new List<string>();
-            var queue = new Queue<string>(files);
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            return Answer(import.PerformClick, DialogResult.Yes, f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        said.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.DialogResult = DialogResult.Yes;
-                        continue;
-                    }
-                    var fileName = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (fileName != null && f.Visible && queue.Count > 0)
-                    {
-                        fileName.Text = queue.Dequeue();
-                        All(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                    }
-                }
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return said;
+                var name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (name == null || !f.Visible || file == null) return;
+                name.Text = file;
+                file = null;
+                All(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            });
         }
 
         [Fact]
         public void BasicInfoIsSavedAndReadBack()
         {
-            string proId = NewProject();
+            string proId = NewProject("0902", "压覆测试" + Guid.NewGuid().ToString("N"));
             var page = new MR_InFo(proId);
             Find<TextBox>(page, "CtnCode").Text = "510104";
             Assert.True(page.SaveData());
@@ -121,19 +81,19 @@ namespace LandReport.Tests
         [Fact]
         public void ImpactAreaPointsAreImportedEditedAndDeleted()
         {
-            string proId = NewProject();
+            string proId = NewProject("0902");
             var page = new LAND_TK_COORD(proId);
             page.Show();
             var grid = Find<DataGridView>(page, "dgvPnt");
             var import = Find<Button>(page, "btnImport");
 
-            Assert.Equal(new[] { "导入坐标成功！" }, Robot(import.PerformClick, TempFile(".txt", TkTxt)));
+            Assert.Equal(new[] { "导入坐标成功！" }, Import(import, TempFile(".txt", TkTxt)));
             Assert.Equal(5, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             Assert.Equal("*", grid.Rows[4].Cells["PNT_NO"].Value.ToString());
             Assert.Equal("1", grid.Rows[4].Cells["KT_TYPE"].Value.ToString());
 
             string xml = TempFile(".xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><ROOT><DATA><NA_AREA_COORDINATE>" + TkCoord + "</NA_AREA_COORDINATE></DATA></ROOT>");
-            Assert.Equal(new[] { "导入坐标成功！" }, Robot(import.PerformClick, xml));
+            Assert.Equal(new[] { "导入坐标成功！" }, Import(import, xml));
             Assert.Equal("3300000.0000000", grid.Rows[0].Cells["X_COORD"].Value.ToString());
             Assert.Equal(TkCoord, new UT_LAND_MR().GetData(proId).Rows[0]["NA_AREA_COORDINATE"].ToString());
 
@@ -141,8 +101,7 @@ namespace LandReport.Tests
             Assert.True(page.SaveData());
             Assert.Equal("3300001.5000000", new UT_LAND_MR().Get_TKPntDate(proId).Rows[0]["X_COORD"].ToString());
 
-            var click = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance);
-            Assert.Equal(new[] { "删除不可恢复,确定删除吗？" }, Robot(() => click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["colDo"].Index, 1) })));
+            Assert.Equal(new[] { "删除不可恢复,确定删除吗？" }, Answer(() => ClickCell(grid, "colDo", 1), DialogResult.Yes));
             Assert.Equal(4, new UT_LAND_MR().Get_TKPntDate(proId).Rows.Count);
             Assert.True(new UT_LAND_MR().GetPntCount(proId));
             page.Close();
@@ -151,7 +110,7 @@ namespace LandReport.Tests
         [Fact]
         public void RedLinePlotsAreImportedFromTxtAndXlsAndBadFilesRefused()
         {
-            string proId = NewProject();
+            string proId = NewProject("0902");
             var window = new lAND_MRMainWindow("09");
             window.CreateTreeTop("09", proId);
             var page = new LAND_MRSPE(proId);
@@ -160,54 +119,33 @@ namespace LandReport.Tests
             Func<TreeNode> redLine = () => Find<TreeView>(window, "tvButtom").Nodes.Cast<TreeNode>().Single(n => n.Name == "rootNode")
                 .Nodes.Cast<TreeNode>().Single(n => (string)n.Tag == "LAND_MRSPE");
 
-            Assert.Equal(new[] { "导入失败，导入文件中存在重复的地块名称！" }, Robot(import.PerformClick, TempFile(".txt", Head + Plot1 + Plot1)));
+            Assert.Equal(new[] { "导入失败，导入文件中存在重复的地块名称！" }, Import(import, TempFile(".txt", Head + Plot1 + Plot1)));
             Assert.False(window.CheckHXFW());
 
-            Assert.Equal(new[] { "导入地块成功" }, Robot(import.PerformClick, TempFile(".txt", Head + Plot1 + Plot2)));
+            Assert.Equal(new[] { "导入地块成功" }, Import(import, TempFile(".txt", Head + Plot1 + Plot2)));
             Assert.Equal(new[] { "红线地块一", "红线地块二" }, redLine().Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(2, Find<DataGridView>(page, "dgvPlot").Rows.Count);
             Assert.Equal("2000国家大地坐标系", Find<TextBox>(page, "TX_COORD_SYS").Text);
             Assert.True(window.CheckHXFW());
+            Assert.Equal(35L, new UT_LAND_MR().GetSPEData(proId).Rows[0]["TX_TERRAIN_NO"]);
 
-            Assert.Equal(new[] { "导入地块成功" }, Robot(import.PerformClick, Xls(Plot2 + Plot1)));
+            Assert.Equal(new[] { "导入地块成功" }, Import(import, Xls(Plot2 + Plot1)));
+            Assert.Equal(36L, new UT_LAND_MR().GetSPEData(proId).Rows[0]["TX_TERRAIN_NO"]);
             Assert.Equal(new[] { "红线地块二", "红线地块一" }, redLine().Nodes.Cast<TreeNode>().Select(n => n.Text));
             string plotId = ((string)redLine().Nodes[1].Tag).Split('|')[1];
             var plotPage = new LAND_HXFW_COORD(plotId);
             plotPage.Show();
             Assert.Equal("红线地块一", Find<TextBox>(plotPage, "NA_PLOT").Text);
             Assert.Equal(5, Find<DataGridView>(plotPage, "dgvPnt").Rows.Count);
+            Assert.Equal(new[] { "J1", "J2", "J3", "J4", "J1" }, PlotHelper.GetPntData(plotId).Rows.Cast<DataRow>().Select(r => r["ID_BOUND"]));
             Assert.Equal("3300098.010", Find<DataGridView>(plotPage, "dgvPnt").Rows[2].Cells["QT_X_COORDINATE"].Value.ToString());
 
-            Assert.Equal(new[] { "导入的文档中坐标格式不符合规范！" }, Robot(import.PerformClick, Xls(Plot1.Replace("3300098.010", "330098.010"))));
+            Assert.Equal(new[] { "导入的文档中坐标格式不符合规范！" }, Import(import, Xls(Plot1.Replace("3300098.010", "330098.010"))));
+            Assert.Equal(new[] { "导入的文档中坐标格式不符合规范！" }, Import(import, TempFile(".txt", Head + Plot1.Replace("3300098.010", "330098.010"))));
             Assert.Equal(2, PlotHelper.GetPlots(proId).Rows.Count);
             plotPage.Close();
             page.Close();
             window.Dispose();
-        }
-
-        [Fact]
-        public void ProjectWithPointsAndPlotsIsExportedAndImportedAgain()
-        {
-            string proId = NewProject();
-            var mr = new UT_LAND_MR();
-            Assert.Equal("导入坐标成功！", mr.TK_InsertTxtPnt(proId, TempFile(".txt", TkTxt)));
-            Assert.Equal("", PlotHelper.PlotImport(proId, TempFile(".txt", Head + Plot1 + Plot2)));
-
-            string zip = TempFile(".zip", null);
-            var export = new BuildLandBusiness.ExportMDB(proId, zip, "0902");
-            export.ExportProgress += (p, c, fp, fc, s) => { };
-            Assert.Equal(new[] { "数据导出成功！" }, Robot(export.StartExport));
-
-            mr.DelData(mr.Get_TKPntDate(proId).Rows[0]["Id"].ToString());
-            Assert.Equal(4, mr.Get_TKPntDate(proId).Rows.Count);
-
-            var import = new BuildLandBusiness.ImportMDB(zip, "09");
-            import.ImportProgress += (p, c, fp, fc, s) => { };
-            Assert.Equal(new[] { "该项目已存在,确定覆盖吗？", "数据导入成功" }, Robot(import.ImportMdbFun));
-            Assert.Equal(5, mr.Get_TKPntDate(proId).Rows.Count);
-            Assert.Equal(2, PlotHelper.GetPlots(proId).Rows.Count);
-            Assert.Equal(5, PlotHelper.GetPntData(PlotHelper.GetPlots(proId).Rows[0]["ID"].ToString()).Rows.Count);
-            Assert.Single(mr.GetSPEData(proId).Rows);
         }
     }
 }

@@ -1,14 +1,13 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BuildDevelop;
 using BuildLandBusiness;
 using BuildLandControlLibrary;
 using Xunit;
+using static LandReport.Tests.Dialogs;
 
 namespace LandReport.Tests
 {
@@ -44,54 +43,18 @@ namespace LandReport.Tests
             }
         }
 
-        // Runs `act` and answers the message boxes it opens; returns their texts.
-        static List<string> Messages(Action act)
+        [Fact]
+        public void TextBoxKeepsInputToItsMode()
         {
-            var said = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    said.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return said;
-        }
-
-        static void ClickOk(BuessiesType start)
-        {
-            typeof(BuessiesType).GetMethod("picbOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(start, new object[] { null, EventArgs.Empty });
-        }
-
-        [Theory]
-        [InlineData(InputModeEnum.整型, "-12a-3.5", "-1235")]
-        [InlineData(InputModeEnum.浮点, "1.2.3x", "1.23")]
-        [InlineData(InputModeEnum.Decimal, "-0.5元", "-0.5")]
-        [InlineData(InputModeEnum.String, "项目 A-1.2", "项目 A-1.2")]
-        [InlineData(InputModeEnum.Normal, "万元/亩", "万元/亩")]
-        [InlineData(InputModeEnum.FILE, "d:\\a*?b.mdb", "d:\\ab.mdb")]
-        [InlineData(default(InputModeEnum), "12万元", "12万元")]
-        public void TextBoxKeepsInputToItsMode(InputModeEnum mode, string keys, string kept)
-        {
-            var box = new TypedBox { InputMode = mode };
-            Assert.Equal(kept, box.Type(keys));
+            foreach (var t in new[] { (InputModeEnum.整型, "-12a-3.5", "-1235"), (InputModeEnum.浮点, "1.2.3x", "1.23"), (InputModeEnum.Decimal, "-0.5元", "-0.5"),
+                (InputModeEnum.String, "项目 A-1.2", "项目 A-1.2"), (InputModeEnum.Normal, "万元/亩", "万元/亩"), (InputModeEnum.FILE, "d:\\a*?b.mdb", "d:\\ab.mdb"), (default(InputModeEnum), "12万元", "12万元") })
+                Assert.Equal(t.Item3, new TypedBox { InputMode = t.Item1 }.Type(t.Item2));
         }
 
         [Fact]
         public void PageNoticesUserEditsButNotItsLoading()
         {
-            var window = new Form();
-            var plLeft = new Panel { Dock = DockStyle.Fill };
-            window.Controls.Add(plLeft);
-            window.Show();
-            var page = new Page { TopLevel = false };
-            page.Show();
-            plLeft.Controls.Add(page);
+            var page = Embed(new Page());
             Assert.Equal("loaded", page.Box.Text);
             Assert.False(page.IsChangeData);
 
@@ -101,7 +64,7 @@ namespace LandReport.Tests
             page.IsChangeData = false;
             page.Grid.Rows[0].Cells[0].Value = "输水工程";
             Assert.True(page.IsChangeData);
-            window.Close();
+            ((Form)page.Parent).Close();
         }
 
         [Fact]
@@ -159,7 +122,7 @@ namespace LandReport.Tests
                 Assert.Equal("510104", start.CtnAbb);
                 Assert.Equal("行政区代码：510104   行政区名：锦江区   行政区位名称缩写：510104", start.tbCitySelect.Text);
 
-                ClickOk(start);
+                Call(start, "picbOk_Click");
                 Assert.Equal(DialogResult.OK, start.DialogResult);
                 Assert.Equal("09", start.BuessType);
                 DataRow row = sys.Get_sysCtn_Paramter().Rows[0];
@@ -180,7 +143,7 @@ namespace LandReport.Tests
             start.tbCitySelect.Text = "";
             start.Show();
 
-            Assert.Equal(new[] { "行政区选择不能为空！" }, Messages(() => ClickOk(start)));
+            Assert.Equal(new[] { "行政区选择不能为空！" }, Answer(() => Call(start, "picbOk_Click")));
             Assert.NotEqual(DialogResult.OK, start.DialogResult);
             Assert.True(start.Visible);
             start.Close();
