@@ -90,6 +90,7 @@ namespace BuildDevelop
             // 
             this.tspTools.Controls.Add(this.tsMenu);
             this.tspTools.Controls.Add(this.tsTools);
+            this.tspTools.AutoSize = false;
             this.tspTools.Dock = System.Windows.Forms.DockStyle.Top;
             this.tspTools.Location = new System.Drawing.Point(0, 0);
             this.tspTools.Name = "tspTools";
@@ -111,7 +112,7 @@ namespace BuildDevelop
             this.tsMenu.Name = "tsMenu";
             this.tsMenu.Size = new System.Drawing.Size(880, 25);
             this.tsMenu.Stretch = true;
-            this.tsMenu.TabIndex = 1;
+            this.tsMenu.TabIndex = 0;
             // 
             // tbOperation
             // 
@@ -315,7 +316,7 @@ namespace BuildDevelop
             this.tsTools.Name = "tsTools";
             this.tsTools.Size = new System.Drawing.Size(880, 40);
             this.tsTools.Stretch = true;
-            this.tsTools.TabIndex = 0;
+            this.tsTools.TabIndex = 1;
             // 
             // tbNew
             // 

@@ -83,6 +83,7 @@ namespace BuildDevelop
             // 
             this.tspTools.Controls.Add(this.tsMenu);
             this.tspTools.Controls.Add(this.tsTools);
+            this.tspTools.AutoSize = false;
             this.tspTools.Dock = System.Windows.Forms.DockStyle.Top;
             this.tspTools.Location = new System.Drawing.Point(0, 0);
             this.tspTools.Name = "tspTools";
@@ -104,7 +105,7 @@ namespace BuildDevelop
             this.tsMenu.Name = "tsMenu";
             this.tsMenu.Size = new System.Drawing.Size(880, 25);
             this.tsMenu.Stretch = true;
-            this.tsMenu.TabIndex = 1;
+            this.tsMenu.TabIndex = 0;
             // 
             // tbOperation
             // 
@@ -307,7 +308,7 @@ namespace BuildDevelop
             this.tsTools.Name = "tsTools";
             this.tsTools.Size = new System.Drawing.Size(880, 35);
             this.tsTools.Stretch = true;
-            this.tsTools.TabIndex = 0;
+            this.tsTools.TabIndex = 1;
             // 
             // tbNew
             // 
