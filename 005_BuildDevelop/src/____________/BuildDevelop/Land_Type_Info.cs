@@ -121,6 +121,7 @@ namespace BuildDevelop
             this.dgvLand_Type.Size = new System.Drawing.Size(790, 525);
             this.dgvLand_Type.TabIndex = 9;
             this.dgvLand_Type.CellParsing += new System.Windows.Forms.DataGridViewCellParsingEventHandler(this.dgvLand_Type_CellParsing);
+            this.dgvLand_Type.CellEndEdit += delegate(object s, System.Windows.Forms.DataGridViewCellEventArgs e) { this.dgvLand_Type_CellParsing(s, new System.Windows.Forms.DataGridViewCellParsingEventArgs(e.RowIndex, e.ColumnIndex, null, null, null)); };//Mono 不引发 CellParsing
             this.dgvLand_Type.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvLand_Type_CellFormatting);
             this.dgvLand_Type.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvLand_Type_CellValidating);
             this.dgvLand_Type.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvLand_Type_CellPainting);

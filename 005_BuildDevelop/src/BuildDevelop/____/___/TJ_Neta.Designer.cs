@@ -96,6 +96,7 @@ namespace BuildDevelop
             this.dgvWater.Size = new System.Drawing.Size(785, 489);
             this.dgvWater.TabIndex = 0;
             this.dgvWater.CellParsing += new System.Windows.Forms.DataGridViewCellParsingEventHandler(this.dgvWater_CellParsing);
+            this.dgvWater.CellEndEdit += delegate(object s, System.Windows.Forms.DataGridViewCellEventArgs e) { this.dgvWater_CellParsing(s, new System.Windows.Forms.DataGridViewCellParsingEventArgs(e.RowIndex, e.ColumnIndex, null, null, null)); };//Mono 不引发 CellParsing
             this.dgvWater.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvWater_CellFormatting);
             this.dgvWater.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvWater_CellValidating);
             this.dgvWater.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvWater_CellPainting);

@@ -88,6 +88,7 @@ namespace BuildDevelop
             this.dgvLand_Neta.Size = new System.Drawing.Size(772, 476);
             this.dgvLand_Neta.TabIndex = 0;
             this.dgvLand_Neta.CellParsing += new System.Windows.Forms.DataGridViewCellParsingEventHandler(this.dgvLand_Neta_CellParsing);
+            this.dgvLand_Neta.CellEndEdit += delegate(object s, System.Windows.Forms.DataGridViewCellEventArgs e) { this.dgvLand_Neta_CellParsing(s, new System.Windows.Forms.DataGridViewCellParsingEventArgs(e.RowIndex, e.ColumnIndex, null, null, null)); };//Mono 不引发 CellParsing
             this.dgvLand_Neta.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvLand_Neta_CellValidating);
             this.dgvLand_Neta.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLand_Neta_CellContentClick);
             // 

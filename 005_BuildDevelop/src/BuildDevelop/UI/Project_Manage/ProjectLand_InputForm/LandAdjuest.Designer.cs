@@ -90,6 +90,7 @@ namespace BuildDevelop
             this.dgvAdjuest.Size = new System.Drawing.Size(791, 527);
             this.dgvAdjuest.TabIndex = 0;
             this.dgvAdjuest.CellParsing += new System.Windows.Forms.DataGridViewCellParsingEventHandler(this.dgvAdjuest_CellParsing);
+            this.dgvAdjuest.CellEndEdit += delegate(object s, System.Windows.Forms.DataGridViewCellEventArgs e) { this.dgvAdjuest_CellParsing(s, new System.Windows.Forms.DataGridViewCellParsingEventArgs(e.RowIndex, e.ColumnIndex, null, null, null)); };//Mono 不引发 CellParsing
             this.dgvAdjuest.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvAdjuest_CellFormatting);
             this.dgvAdjuest.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvAdjuest_CellValidating);
             this.dgvAdjuest.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvAdjuest_CellPainting);
