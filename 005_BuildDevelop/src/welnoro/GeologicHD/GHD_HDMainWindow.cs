@@ -466,7 +466,6 @@ namespace BuildDevelop
         /// </summary>
         public void CreateTreeButtom(string projId)
         {
-            tvButtom.SelectedNode = null;//Mono 清空节点时不清除选中的节点
             tvButtom.Nodes.Clear();
             if (tvTop.SelectedNode != null)
             {

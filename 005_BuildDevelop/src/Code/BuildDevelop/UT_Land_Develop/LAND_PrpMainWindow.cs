@@ -399,7 +399,6 @@ namespace BuildDevelop
 
         public void CreateTreeButtom(string projId)
         {
-            tvButtom.SelectedNode = null;//Mono 清空节点时不清除选中的节点
             tvButtom.Nodes.Clear();
             if (tvTop.SelectedNode != null)
             {

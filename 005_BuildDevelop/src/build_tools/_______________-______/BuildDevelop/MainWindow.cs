@@ -439,7 +439,6 @@ namespace BuildDevelop
             {
                 if (tvTop.SelectedNode.Name.ToString() == "nodeProject")
                 {
-                    tvButtom.SelectedNode = null;//Mono 清空节点时不清除选中的节点
                     tvButtom.Nodes.Clear();
                     string projName = string.Empty;
                     if (projId != "0" && projId.Length > 0)

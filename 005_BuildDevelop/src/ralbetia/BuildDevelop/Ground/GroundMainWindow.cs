@@ -417,7 +417,6 @@ namespace BuildDevelop
         /// <param name="projId">当前选择主键</param>
         public void CreateTreeButtom(string projId)
         {
-            tvButtom.SelectedNode = null;//Mono 清空节点时不清除选中的节点
             tvButtom.Nodes.Clear();
             if (tvTop.SelectedNode != null)
             {

@@ -56,6 +56,15 @@ namespace BuildLandControlLibrary
             set { lblTitle.Text = value; }
         }
 
+        /// <summary>
+        /// 选中的节点，节点已从树中移除时为null（Mono清空节点时不清除选中的节点）
+        /// </summary>
+        public new TreeNode SelectedNode
+        {
+            get { TreeNode node = base.SelectedNode; return node != null && node.TreeView == this ? node : null; }
+            set { base.SelectedNode = value; }
+        }
+
         //标题栏放在树的上方
         protected override void OnParentChanged(EventArgs e)
         {
