@@ -102,6 +102,11 @@ namespace LandReport.Tests
             Assert.Equal(3, grid.Rows.Count);
             Assert.Equal("1", grid.Rows[1].Cells["Pro_MJTZ"].Value.ToString());
             Assert.Equal("15", grid.Rows[2].Cells["Pro_Money"].Value.ToString());
+            grid.CurrentCell = grid.Rows[0].Cells["Pro_Area"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "2.5";
+            grid.EndEdit();
+            Assert.Equal(new[] { "2", "12.5" }, new[] { grid.Rows[0].Cells["Pro_MJTZ"].Value.ToString(), grid.Rows[2].Cells["Pro_Area"].Value.ToString() });
             Assert.True(page.SaveData());
             Assert.Equal(2, new Land_NetaServices().GetData(proId).Rows.Count);
             Assert.Equal(new[] { "删除不可恢复,确定删除吗？" }, Answer(() => ClickCell(grid, "colDo", 0), DialogResult.Yes));

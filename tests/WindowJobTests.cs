@@ -177,10 +177,20 @@ namespace LandReport.Tests
             Assert.Equal("新名" + used, proInfo.GetDataByPro_Id(proId).Rows[0]["Pro_Name"]);
             Assert.Equal("新名" + used, new UT_LAND_PRP().GetData(proId).Rows[0]["Pro_Name"]);
 
+            //选中下部树的页面时点上部树的项目，下部树重建；删除最后一个项目后下部树清空
+            TreeView tvButtom = Field<TreeView>(window, "tvButtom");
+            tvButtom.SelectedNode = tvButtom.Nodes.Find("rootNode", false)[0].LastNode;
+            Rectangle at = tvTop.SelectedNode.Bounds;
+            Call(window, "tvTop_MouseDown", tvTop, new MouseEventArgs(MouseButtons.Left, 1, at.X + 1, at.Y + 1, 0));
+            Assert.Equal("新名" + used, tvButtom.Nodes.Find("rootNode", false)[0].Text);
+            foreach (DataRow r in proInfo.GetData("1001").Rows)
+                if ((string)r["ID"] != proId) proInfo.DeleteAllData((string)r["ID"]);
+
             string files = Path.Combine(Application.StartupPath, "File", proId);
             Directory.CreateDirectory(files);
             tvTop.Focus();
             Assert.Equal(new[] { "删除不可恢复,确定删除吗？" }, Answer(() => Call(window, "tbDel_Click"), DialogResult.Yes));
+            Assert.Empty(tvButtom.Nodes);
             Assert.Equal(0, proInfo.GetDataByPro_Id(proId).Rows.Count + Rows("UT_LAND_PRP", proId));
             Assert.False(Directory.Exists(files));
             Assert.DoesNotContain(tvTop.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()), n => (string)n.Tag == proId);
