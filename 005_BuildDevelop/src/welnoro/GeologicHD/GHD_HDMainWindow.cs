@@ -1343,19 +1343,17 @@ namespace BuildDevelop
             // 
             // tspTools
             // 
-            this.tspTools.Controls.Add(this.tsMenu);
             this.tspTools.Controls.Add(this.tsTools);
-            this.tspTools.AutoSize = false;
             this.tspTools.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tspTools.Location = new System.Drawing.Point(0, 0);
+            this.tspTools.Location = new System.Drawing.Point(0, 25);
             this.tspTools.Name = "tspTools";
             this.tspTools.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.tspTools.RowMargin = new System.Windows.Forms.Padding(3, 0, 0, 0);
-            this.tspTools.Size = new System.Drawing.Size(880, 60);
+            this.tspTools.Size = new System.Drawing.Size(880, 35);
             // 
             // tsMenu
             // 
-            this.tsMenu.Dock = System.Windows.Forms.DockStyle.None;
+            this.tsMenu.Dock = System.Windows.Forms.DockStyle.Top;
             this.tsMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tbOperation,
             this.tbEdit,
@@ -1367,7 +1365,7 @@ namespace BuildDevelop
             this.tsMenu.Name = "tsMenu";
             this.tsMenu.Size = new System.Drawing.Size(880, 25);
             this.tsMenu.Stretch = true;
-            this.tsMenu.TabIndex = 0;
+            this.tsMenu.TabIndex = 1;
             // 
             // tbOperation
             // 
@@ -1566,11 +1564,11 @@ namespace BuildDevelop
             this.tbDataExport,
             this.ts2,
             this.tbExit});
-            this.tsTools.Location = new System.Drawing.Point(0, 25);
+            this.tsTools.Location = new System.Drawing.Point(0, 0);
             this.tsTools.Name = "tsTools";
             this.tsTools.Size = new System.Drawing.Size(880, 35);
             this.tsTools.Stretch = true;
-            this.tsTools.TabIndex = 1;
+            this.tsTools.TabIndex = 0;
             // 
             // tbNew
             // 
@@ -1756,6 +1754,7 @@ namespace BuildDevelop
             this.ClientSize = new System.Drawing.Size(880, 532);
             this.Controls.Add(this.spcTop);
             this.Controls.Add(this.tspTools);
+            this.Controls.Add(this.tsMenu);
             this.Controls.Add(this.stripButtom);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Geologic_HDMainWindow";
