@@ -10,6 +10,12 @@ namespace BuildDevelop
     {
         private bool isChangeData = false;
 
+        //嵌入主窗体右边的面板，不显示标题栏
+        public BaseForm()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+        }
+
         /// <summary>
         /// 界面数据是否被修改
         /// </summary>

@@ -65,6 +65,13 @@ namespace BuildLandControlLibrary
             set { base.SelectedNode = value; }
         }
 
+        //点击时取得焦点（无窗口管理器时模式对话框关闭后 Mono 不再把焦点还给窗体）
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
+
         //标题栏放在树的上方
         protected override void OnParentChanged(EventArgs e)
         {
