@@ -11,11 +11,12 @@ namespace BuildDevelop
     public partial class SelectCity : Form
     {
         SysTableClass sysTableClass = new SysTableClass();
+        Form owner;     //写回所选行政区的窗体（不设为Owner：Mono退出时终结器会在已释放的窗体上解除从属关系）
 
         public SelectCity(Form owner, int mode, int ctnCode, int x)
         {
             InitializeComponent();
-            this.Owner = owner;
+            this.owner = owner;
             DataTable dt = ctnCode == 0 ? TreeViewDataPack.GetTreeData() : new TreeViewDataPack().GetTreeData(ctnCode, mode);
             DataView dvRoot = new DataView(dt, "CTN_CODE = " + (ctnCode == 0 ? dt.Rows[0]["CTN_CODE"] : ctnCode), "", DataViewRowState.CurrentRows);
             AddNodes(tvCity.Nodes, dvRoot, dt);
@@ -38,7 +39,7 @@ namespace BuildDevelop
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            BuessiesType buessiesType = this.Owner as BuessiesType;
+            BuessiesType buessiesType = owner as BuessiesType;
             if (buessiesType != null && tvCity.SelectedNode != null)
             {
                 int code = (int)tvCity.SelectedNode.Tag;
