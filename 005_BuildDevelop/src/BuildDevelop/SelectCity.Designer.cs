@@ -81,7 +81,7 @@ namespace BuildDevelop
             this.MinimizeBox = false;
             this.Name = "SelectCity";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "行政区选择";
             this.ResumeLayout(false);
 
