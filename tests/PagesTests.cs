@@ -94,6 +94,7 @@ namespace LandReport.Tests
             }
             Assert.Equal("20", grid.Rows[2].Cells["Pro_Area"].Value.ToString());
             Assert.Equal("15", grid.Rows[2].Cells["Pro_Money"].Value.ToString());
+            Assert.Equal(new[] { false, false, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.ReadOnly));
             Assert.True(page.SaveData());
             page.Close();
 

@@ -79,6 +79,7 @@ namespace BuildDevelop
                 {
                     ((DataGridView)c).CellValueChanged += delegate { isChangeData = true; };
                     ((DataGridView)c).UserDeletedRow += delegate { isChangeData = true; };
+                    c.MouseDown += delegate(object sender, MouseEventArgs e) { ((Control)sender).Focus(); };//点击时取得焦点（同 TreeViewEx）
                     continue;
                 }
                 TrackChange(c.Controls);

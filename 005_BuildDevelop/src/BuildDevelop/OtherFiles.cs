@@ -355,7 +355,7 @@ namespace BuildDevelop
             this.lvFileList.RowHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.lvFileList.RowHeadersVisible = false;
             this.lvFileList.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(117)))), ((int)(((byte)(173)))), ((int)(((byte)(230)))));
-            this.lvFileList.RowTemplate.Height = 14;
+            this.lvFileList.RowTemplate.Height = 20;
             this.lvFileList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.lvFileList.Size = new System.Drawing.Size(780, 79);
             this.lvFileList.TabIndex = 23;

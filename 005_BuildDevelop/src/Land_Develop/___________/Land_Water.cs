@@ -323,6 +323,8 @@ namespace BuildDevelop
                     drNew["Sort"] = i + 1;
                 }
                 dtData.Rows.InsertAt(drNew, dtData.Rows.Count - 1);
+                dgvWater.Rows[dgvWater.Rows.Count - 2].ReadOnly = false;//Mono 把新行追加在表格末尾，只读标记留在了新行上
+                dgvWater.Rows[dgvWater.Rows.Count - 1].ReadOnly = true;
                 cbmPro_Type.Text = "";
                 cbmType.Text = "";
                 cbmWay.Text = "";

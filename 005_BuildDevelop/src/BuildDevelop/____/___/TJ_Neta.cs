@@ -340,6 +340,8 @@ namespace BuildDevelop
                         tr["Sort"] = bl + 1;
                     }
                     dtData.Rows.InsertAt(tr, dtData.Rows.Count - 1);
+                    dgvWater.Rows[dgvWater.Rows.Count - 2].ReadOnly = false;//Mono 把新行追加在表格末尾，只读标记留在了新行上
+                    dgvWater.Rows[dgvWater.Rows.Count - 1].ReadOnly = true;
                     cbmPro_Type.Text = "";
                     cbmType.Text = "";
                     cbmWay.Text = "";

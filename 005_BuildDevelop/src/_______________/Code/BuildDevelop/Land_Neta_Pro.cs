@@ -283,6 +283,8 @@ namespace BuildDevelop
                 }
 
                 this.dtData.Rows.InsertAt(dr, this.dtData.Rows.Count - 1);
+                dgvLand_Neta.Rows[dgvLand_Neta.Rows.Count - 2].ReadOnly = false;//Mono 把新行追加在表格末尾，只读标记留在了新行上
+                dgvLand_Neta.Rows[dgvLand_Neta.Rows.Count - 1].ReadOnly = true;
 
                 this.cbmPro_Type.Text = "";
                 this.txtArea.Text = "";
