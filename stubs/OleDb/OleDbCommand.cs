@@ -36,12 +36,14 @@ namespace System.Data.OleDb
 
         public object ExecuteScalar()
         {
-            return Prepare().ExecuteScalar();
+            try { return Prepare().ExecuteScalar(); }
+            finally { Release(); }
         }
 
         public int ExecuteNonQuery()
         {
-            return Prepare().ExecuteNonQuery();
+            try { return Prepare().ExecuteNonQuery(); }
+            finally { Release(); }
         }
 
         public OleDbDataReader ExecuteReader(CommandBehavior behavior)
@@ -57,6 +59,12 @@ namespace System.Data.OleDb
             foreach (OleDbParameter p in Parameters)
                 Sqlite.Parameters.Add(new SqliteParameter(p.ParameterName, p.Value));
             return Sqlite;
+        }
+
+        //用完即在本线程释放 SQLite 语句（换连接时 SqliteCommand 释放语句），不留给终结器线程：那里释放会使 Mono 偶尔崩溃
+        internal void Release()
+        {
+            Sqlite.Connection = null;
         }
 
         //Access 写法 → SQLite：delete * from → delete from；字符串相连的 + → ||（引号内不动）

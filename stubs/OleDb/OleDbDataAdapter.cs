@@ -57,6 +57,7 @@ namespace System.Data.OleDb
             }
             finally
             {
+                select.Release();
                 if (closed) select.Connection.Close();
             }
         }

@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using System.Windows.Forms;
 using BuildLandBusiness;
@@ -25,16 +24,9 @@ namespace BuildDevelop
         public override void InitForm()
         {
             dt = uT_LAND_MR.GetData(PID);
-            if (dt.Rows.Count == 0)
-            {
-                DataRow dr = dt.NewRow();
-                dr["ID"] = Guid.NewGuid().ToString();
-                dr["Pro_Id"] = PID;
-                dt.Rows.Add(dr);
-            }
             foreach (Control ct in panel1.Controls)
             {
-                if (ct is TextBoxEx && dt.Columns.Contains(ct.Name))
+                if (ct is TextBoxEx && dt.Rows.Count > 0 && dt.Columns.Contains(ct.Name))
                     ct.Text = dt.Rows[0][ct.Name].ToString();
             }
             IsChangeData = false;
@@ -42,12 +34,15 @@ namespace BuildDevelop
 
         public override bool SaveData()
         {
-            foreach (Control ct in panel1.Controls)
+            if (dt.Rows.Count > 0)
             {
-                if (ct is TextBoxEx && !((TextBoxEx)ct).ReadOnly && dt.Columns.Contains(ct.Name))
-                    dt.Rows[0][ct.Name] = ct.Text.Trim();
+                foreach (Control ct in panel1.Controls)
+                {
+                    if (ct is TextBoxEx && !((TextBoxEx)ct).ReadOnly && dt.Columns.Contains(ct.Name))
+                        dt.Rows[0][ct.Name] = ct.Text.Trim();
+                }
+                uT_LAND_MR.UpdataData(dt);
             }
-            uT_LAND_MR.UpdataData(dt);
             InitForm();
             return true;
         }
