@@ -53,27 +53,32 @@ namespace LandReport.Tests
         }
 
         [Fact]
-        public void ProjectInfoRowsAreAddedSavedDeletedAndExported()
+        public void ProjectInfoItemsComeFromTheTemplateAndAreSavedDeletedAndExported()
         {
             string proId = Guid.NewGuid().ToString();
             var page = Show(new ProLand_Info(proId));
             var grid = Find<DataGridView>(page, "dgvLand_Info");
-            Assert.Equal(0, grid.Rows.Count);
+            Assert.Equal(new[] { "项目位置", "建设规模（亩）", "新增耕地面积（亩）", "总投资（万元）", "资金来源", "建设工期" },
+                grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Pro_Name"].Value.ToString()));
+            Assert.True(grid.Columns["Pro_Name"].ReadOnly);
+            Assert.Equal(0, new Land_Info().GetData(proId).Rows.Count);
+            grid.Rows[0].Cells["Pro_Value"].Value = "锦江区三圣乡";
             Find<Button>(page, "btnAdd").PerformClick();
-            Find<Button>(page, "btnAdd").PerformClick();
+            Assert.True(page.IsChangeData);
             Assert.True(page.SaveData());
             page.Close();
 
             page = Show(new ProLand_Info(proId));
             grid = Find<DataGridView>(page, "dgvLand_Info");
-            Assert.Equal(new[] { "1", "2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Sort"].Value.ToString()));
-            Assert.Equal(new[] { "删除不可恢复,确定删除吗？" }, Answer(() => ClickCell(grid, "colDo", 1), DialogResult.Yes));
-            Assert.Equal(1, new Land_Info().GetData(proId).Rows.Count);
+            Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Sort"].Value.ToString()));
+            Assert.Equal("锦江区三圣乡", grid.Rows[0].Cells["Pro_Value"].Value);
+            Assert.Equal(new[] { "删除不可恢复,确定删除吗？" }, Answer(() => ClickCell(grid, "colDo", 6), DialogResult.Yes));
+            Assert.Equal(6, new Land_Info().GetData(proId).Rows.Count);
 
             var rows = Rows(Export(page, "btnExcl", "基本信息表"));
             Assert.Equal("基本信息表", rows[0][0]);
-            Assert.Equal(new[] { "序号" }, rows[1]);
-            Assert.Equal(new[] { "1" }, rows[2]);
+            Assert.Equal(new[] { "序号", "基本信息项", "内容" }, rows[1]);
+            Assert.Equal(new[] { "1", "项目位置", "锦江区三圣乡" }, rows[2]);
             page.Close();
         }
 
@@ -229,6 +234,8 @@ namespace LandReport.Tests
                 string name = "信息" + Guid.NewGuid().ToString("N"), proId = NewProject(p.type, name);
                 var page = p.open(proId);
                 if (page is Geologic_HD_InFo) Assert.NotEqual("", Find<TextBox>(page, "DataTime").Text);
+                Assert.True(Find<TextBox>(page, p.name).ReadOnly);
+                Find<TextBox>(page, p.name).Text = "不由页面改名";
                 Find<TextBox>(page, p.code).Text = "510107";
                 Assert.True(page.SaveData());
 

@@ -143,17 +143,41 @@ namespace LandReport.Tests
             string name = "页面" + Guid.NewGuid().ToString("N"), proId;
             var window = Window10(name, out proId);
             Control plLeft = Field<Control>(window, "plLeft");
-            Control proName = plLeft.Controls.Find("Pro_Name", true)[0];
-            proName.Text = "取消的修改";
+            Control code = plLeft.Controls.Find("CtnCode", true)[0];
+            string saved = code.Text;
+            code.Text = "510199";
             Call(window, "tbCancel_Click");
-            Assert.Equal(name, proName.Text);
+            Assert.Equal(saved, code.Text);
 
-            proName.Text = "保存的修改";
+            code.Text = "510107";
             TreeView tvButtom = Field<TreeView>(window, "tvButtom");
             TreeNode otherFiles = tvButtom.Nodes.Find("rootNode", false)[0].LastNode;
             Assert.Equal(new[] { "信息已经修改,需要保存吗！", "保存成功！" }, Answer(() => tvButtom.SelectedNode = otherFiles, DialogResult.Yes));
-            Assert.Equal("保存的修改", new UT_LAND_PRP().GetData(proId).Rows[0]["Pro_Name"]);
+            Assert.Equal("510107", new UT_LAND_PRP().GetData(proId).Rows[0]["CtnCode"]);
             Assert.IsType<OtherFiles>(plLeft.Controls[0]);
+            Answer(window.Close, DialogResult.Yes);
+        }
+
+        [Fact]
+        public void CancelBringsBackWhatA06GridPageSaved()
+        {
+            string proId = NewProject("0601");
+            var window = new MainWindow("06");
+            window.Show();
+            TreeView tvTop = Field<TreeView>(window, "tvTop"), tvButtom = Field<TreeView>(window, "tvButtom");
+            tvTop.SelectedNode = tvTop.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => (string)n.Tag == proId);
+            Rectangle at = tvTop.SelectedNode.Bounds;
+            Call(window, "tvTop_MouseDown", tvTop, new MouseEventArgs(MouseButtons.Left, 1, at.X + 1, at.Y + 1, 0));
+            tvButtom.SelectedNode = tvButtom.Nodes.Find("rootNode", false)[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => (string)n.Tag == "Land_Adjuest");
+            var page = (BaseForm)Field<Control>(window, "plLeft").Controls[0];
+            Func<DataGridViewCell> cell = () => Find<DataGridView>(page, "dgvAdjuest").Rows[0].Cells["Adjust_Top"];
+            cell().Value = 40;
+            Assert.Equal(new[] { "保存成功！" }, Answer(() => Call(window, "tbSave_Click")));
+            cell().Value = 99;
+            Assert.True(page.IsChangeData);
+            Call(window, "tbCancel_Click");
+            Assert.Equal("40", cell().Value.ToString());
+            Assert.False(page.IsChangeData);
             Answer(window.Close, DialogResult.Yes);
         }
 

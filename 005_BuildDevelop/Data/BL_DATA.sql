@@ -73,7 +73,9 @@ INSERT INTO sysCanton_Code (Ctn_Code, Ctn_Name, Parent_Code, Site, LAND_DP_NAME,
  (510781,'江油市',510700,'510781','江油市国土资源局','001003002');
 
 -- 06 templates: shown by a page while the project has no rows of its own (same columns as the project tables)
-CREATE TABLE Land_Info (ID TEXT PRIMARY KEY, Pro_Id TEXT, Sort INTEGER);
+CREATE TABLE Land_Info (ID TEXT PRIMARY KEY, Pro_Id TEXT, Pro_Name TEXT, Pro_Value TEXT, Sort INTEGER);
+WITH m(n, s) AS (VALUES ('项目位置',1),('建设规模（亩）',2),('新增耕地面积（亩）',3),('总投资（万元）',4),('资金来源',5),('建设工期',6))
+INSERT INTO Land_Info (ID, Pro_Name, Sort) SELECT lower(hex(randomblob(16))), n, s FROM m;
 CREATE TABLE LAND_NETA_MODLE (ID TEXT PRIMARY KEY, Pro_Id TEXT, Pro_Type TEXT, Pro_Area DOUBLE, Pro_Money DOUBLE, Pro_MJTZ DOUBLE, Sort INTEGER);
 CREATE TABLE Land_Water_Modle (ID TEXT PRIMARY KEY, Pro_Id TEXT, Pro_Name TEXT, Pro_Type TEXT, Pro_SPEC TEXT, Pro_Num DOUBLE, Pro_Unit TEXT,
   Pro_Money DOUBLE, Pro_TZ TEXT, SUM_TJ DOUBLE, Sort INTEGER);

@@ -43,16 +43,24 @@ namespace BuildDevelop
         }
 
         /// <summary>
-        /// 初始化界面数据
+        /// 页面的加载事件：页面在这里读取已保存的数据
+        /// </summary>
+        public new event EventHandler Load;
+
+        /// <summary>
+        /// 初始化界面数据（取消）：没有自己的 InitForm 的页面像加载时一样重新读取已保存的数据
         /// </summary>
         public virtual void InitForm()
         {
+            if (Load != null) Load(this, EventArgs.Empty);
+            isChangeData = false;
         }
 
         //加载数据之后才开始记录用户的修改
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            if (Load != null) Load(this, e);
             TrackChange(Controls);
         }
 

@@ -68,6 +68,7 @@ namespace BuildDevelop.Mineral
             this.report_name.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.report_name.Location = new System.Drawing.Point(140, 66);
             this.report_name.Name = "report_name";
+            this.report_name.ReadOnly = true;
             this.report_name.Size = new System.Drawing.Size(500, 21);
             this.report_name.TabIndex = 2;
             // 

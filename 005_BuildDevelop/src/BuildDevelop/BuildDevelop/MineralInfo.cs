@@ -34,7 +34,6 @@ namespace BuildDevelop.Mineral
         {
             if (dtData.Rows.Count > 0)
             {
-                dtData.Rows[0]["report_name"] = report_name.Text;
                 dtData.Rows[0]["Ctn_Code"] = Ctn_Code.Text;
                 mineralServices.UpdataData(dtData);
             }

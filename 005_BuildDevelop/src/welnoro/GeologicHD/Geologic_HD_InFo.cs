@@ -35,7 +35,6 @@ namespace BuildDevelop
         {
             if (dtData.Rows.Count > 0)
             {
-                dtData.Rows[0]["Pro_Name"] = Pro_Name.Text;
                 dtData.Rows[0]["CtnCode"] = CtnCode.Text;
                 hdServices.UpdataData(dtData);
             }

@@ -68,6 +68,7 @@ namespace BuildDevelop
             this.Pro_Name.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Pro_Name.Location = new System.Drawing.Point(140, 66);
             this.Pro_Name.Name = "Pro_Name";
+            this.Pro_Name.ReadOnly = true;
             this.Pro_Name.Size = new System.Drawing.Size(500, 21);
             this.Pro_Name.TabIndex = 2;
             // 

@@ -30,6 +30,8 @@ namespace BuildDevelop
             this.IDD = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDo = new System.Windows.Forms.DataGridViewButtonColumn();
             this.Sort = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Pro_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Pro_Value = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Pro_Id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lblTitle = new System.Windows.Forms.Label();
             this.btnAdd = new System.Windows.Forms.Button();
@@ -57,6 +59,8 @@ namespace BuildDevelop
             this.IDD,
             this.colDo,
             this.Sort,
+            this.Pro_Name,
+            this.Pro_Value,
             this.Pro_Id});
             this.dgvLand_Info.GridColor = System.Drawing.Color.Gray;
             this.dgvLand_Info.Location = new System.Drawing.Point(12, 96);
@@ -92,6 +96,20 @@ namespace BuildDevelop
             this.Sort.HeaderText = "序号";
             this.Sort.Name = "Sort";
             this.Sort.ReadOnly = true;
+            // 
+            // Pro_Name
+            // 
+            this.Pro_Name.DataPropertyName = "Pro_Name";
+            this.Pro_Name.HeaderText = "基本信息项";
+            this.Pro_Name.Name = "Pro_Name";
+            this.Pro_Name.ReadOnly = true;
+            // 
+            // Pro_Value
+            // 
+            this.Pro_Value.DataPropertyName = "Pro_Value";
+            this.Pro_Value.FillWeight = 200F;
+            this.Pro_Value.HeaderText = "内容";
+            this.Pro_Value.Name = "Pro_Value";
             // 
             // Pro_Id
             // 
@@ -168,6 +186,8 @@ namespace BuildDevelop
         private System.Windows.Forms.DataGridViewTextBoxColumn IDD;
         private System.Windows.Forms.DataGridViewButtonColumn colDo;
         private System.Windows.Forms.DataGridViewTextBoxColumn Sort;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Pro_Name;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Pro_Value;
         private System.Windows.Forms.DataGridViewTextBoxColumn Pro_Id;
     }
 }

@@ -56,6 +56,7 @@ namespace BuildDevelop
         public override bool SaveData()
         {
             dgvLand_Info.EndEdit();
+            BindingContext[dtData].EndCurrentEdit();//正在编辑的行写回数据表
             landInfo.Update(dtData);
             Initial();
             IsChangeData = false;
@@ -76,6 +77,7 @@ namespace BuildDevelop
                 dr["Sort"] = Convert.ToInt32(dtData.Rows[dtData.Rows.Count - 1]["Sort"]) + 1;
             }
             dtData.Rows.Add(dr);
+            IsChangeData = true;
         }
 
         private void dgvLand_Info_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -94,6 +96,8 @@ namespace BuildDevelop
         {
             Dictionary<string, string> dictHead = new Dictionary<string, string>();
             dictHead.Add("Sort", "序号");
+            dictHead.Add("Pro_Name", "基本信息项");
+            dictHead.Add("Pro_Value", "内容");
             ExportExcl frm = new ExportExcl("基本信息表", dgvLand_Info, dictHead, PID);
             frm.ShowDialog();
         }
