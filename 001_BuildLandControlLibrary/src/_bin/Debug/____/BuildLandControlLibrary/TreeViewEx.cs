@@ -72,6 +72,15 @@ namespace BuildLandControlLibrary
             base.OnMouseDown(e);
         }
 
+        //Mono 取得焦点时若没有选中的节点会选中第一个节点：点击取得焦点时先选中点击的节点
+        protected override void OnGotFocus(EventArgs e)
+        {
+            TreeNode node = GetNodeAt(PointToClient(MousePosition));
+            if (base.SelectedNode == null && MouseButtons == MouseButtons.Left && node != null)
+                base.SelectedNode = node;
+            base.OnGotFocus(e);
+        }
+
         //标题栏放在树的上方
         protected override void OnParentChanged(EventArgs e)
         {
