@@ -60,11 +60,16 @@ namespace LandReport.Tests
             var grid = Find<DataGridView>(page, "dgvLand_Info");
             Assert.Equal(new[] { "项目位置", "建设规模（亩）", "新增耕地面积（亩）", "总投资（万元）", "资金来源", "建设工期" },
                 grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Pro_Name"].Value.ToString()));
-            Assert.True(grid.Columns["Pro_Name"].ReadOnly);
             Assert.Equal(0, new Land_Info().GetData(proId).Rows.Count);
             grid.Rows[0].Cells["Pro_Value"].Value = "锦江区三圣乡";
             Find<Button>(page, "btnAdd").PerformClick();
             Assert.True(page.IsChangeData);
+            foreach (var typed in new[] { ("Pro_Name", "联系人"), ("Pro_Value", "张三") })
+            {
+                grid.CurrentCell = grid.Rows[6].Cells[typed.Item1];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = typed.Item2;
+            }
             Assert.True(page.SaveData());
             page.Close();
 
@@ -72,6 +77,7 @@ namespace LandReport.Tests
             grid = Find<DataGridView>(page, "dgvLand_Info");
             Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Sort"].Value.ToString()));
             Assert.Equal("锦江区三圣乡", grid.Rows[0].Cells["Pro_Value"].Value);
+            Assert.Equal(new object[] { "联系人", "张三" }, new[] { grid.Rows[6].Cells["Pro_Name"].Value, grid.Rows[6].Cells["Pro_Value"].Value });
             Assert.Equal(new[] { "删除不可恢复,确定删除吗？" }, Answer(() => ClickCell(grid, "colDo", 6), DialogResult.Yes));
             Assert.Equal(6, new Land_Info().GetData(proId).Rows.Count);
 

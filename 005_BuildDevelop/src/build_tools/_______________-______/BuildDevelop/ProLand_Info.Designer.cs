@@ -102,7 +102,6 @@ namespace BuildDevelop
             this.Pro_Name.DataPropertyName = "Pro_Name";
             this.Pro_Name.HeaderText = "基本信息项";
             this.Pro_Name.Name = "Pro_Name";
-            this.Pro_Name.ReadOnly = true;
             // 
             // Pro_Value
             // 
