@@ -101,6 +101,29 @@ namespace LandReport.Tests
         }
 
         [Fact]
+        public void ExistsAndReaderAnswerWithAndWithoutTransaction()
+        {
+            string cs = NewDb();
+            IDataAccess db = Db(cs);
+            Assert.True(db.DataExists("sysCanton_Code", "where Ctn_Code=51"));
+            Assert.False(db.DataExists("sysCanton_Code", "where Ctn_Code=53"));
+            using (IDataReader dr = db.GetDataReader("select Ctn_Name from sysCanton_Code order by Ctn_Code"))
+            {
+                int rows = 0;
+                while (dr.Read())
+                    rows++;
+                Assert.Equal(4, rows);
+            }
+
+            IDataAccess tran = Db(cs, true);
+            tran.RunSql("insert into UT_PLOT(ID) values ('a')");
+            Assert.True(tran.DataExists("UT_PLOT", "where ID='a'"));
+            tran.RunSql("insert into UT_PLOT(ID) values ('b')");
+            tran.Close(true);
+            Assert.Equal(2, Db(cs).RunSql("select count(*) from UT_PLOT"));
+        }
+
+        [Fact]
         public void ZipFolderUnzipsToSameFiles()
         {
             string src = Path.Combine(dir, "ExportMdb"), zip = Path.Combine(dir, "a.zip"), dest = Path.Combine(dir, "ZipFile");
@@ -108,7 +131,6 @@ namespace LandReport.Tests
             File.WriteAllText(Path.Combine(src, "Model.mdb"), "mdb");
             File.WriteAllText(Path.Combine(src, "Files", "报件.txt"), "文件");
             Zip z = new Zip();
-            z.ZipProgress += delegate { };
             z.ZipFileMain(src, zip);
             z.UnZip(zip, dest);
             Assert.Equal("mdb", File.ReadAllText(Path.Combine(dest, "ExportMdb", "Model.mdb")));

@@ -46,9 +46,11 @@ namespace System.Data.OleDb
             finally { Release(); }
         }
 
+        //CloseConnection：关读取器时关的是这里的连接，它记着自己的状态（也可能与事务中的连接共用 SQLite 连接）
         public OleDbDataReader ExecuteReader(CommandBehavior behavior)
         {
-            return new OleDbDataReader(Prepare().ExecuteReader(behavior));
+            return new OleDbDataReader(Prepare().ExecuteReader(behavior & ~CommandBehavior.CloseConnection),
+                (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null);
         }
 
         internal SqliteCommand Prepare()

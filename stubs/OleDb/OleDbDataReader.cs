@@ -7,10 +7,12 @@ namespace System.Data.OleDb
     internal class OleDbDataReader : DbDataReader
     {
         private readonly DbDataReader reader;
+        private readonly OleDbConnection connection;
 
-        internal OleDbDataReader(DbDataReader reader)
+        internal OleDbDataReader(DbDataReader reader, OleDbConnection connection)
         {
             this.reader = reader;
+            this.connection = connection;
         }
 
         public override bool HasRows => reader.HasRows;
@@ -20,7 +22,11 @@ namespace System.Data.OleDb
         public override int RecordsAffected => reader.RecordsAffected;
         public override object this[int ordinal] => reader[ordinal];
         public override object this[string name] => reader[name];
-        public override void Close() => reader.Close();
+        public override void Close()
+        {
+            reader.Close();
+            connection?.Close();
+        }
         public override DataTable GetSchemaTable() => reader.GetSchemaTable();
         public override bool NextResult() => reader.NextResult();
         public override bool Read() => reader.Read();

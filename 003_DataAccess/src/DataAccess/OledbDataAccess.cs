@@ -117,10 +117,8 @@ namespace Valnomex.DataAccess
         public void RunProc(string procName, ref IDataParameter[] prams, out OleDbDataReader dataReader)
         {
             OleDbCommand cmd = CreateCommand(procName, ref prams);
-            dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-
-            if (!isTransaction)
-                Close(); //关闭连接
+            //关闭dataReader时关闭连接（事物中不关）
+            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
         }
 
 
@@ -189,10 +187,8 @@ namespace Valnomex.DataAccess
             if (transaction != null && isTransaction)
                 cmd.Transaction = transaction;
 
-            dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-
-            if (!isTransaction)
-                Close();
+            //关闭dataReader时关闭连接（事物中不关）
+            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -220,7 +216,7 @@ namespace Valnomex.DataAccess
             if (transaction != null && isTransaction)
                 cmd.Transaction = transaction;
 
-            dataReader = cmd.ExecuteReader(CommandBehavior.SingleRow);
+            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
 
             return dataReader;
         }
@@ -292,6 +288,8 @@ namespace Valnomex.DataAccess
 
             DataTable dt = new DataTable();
             sda.Fill(dt);
+            if (!isTransaction)
+                Close();
             return dt;
         }
 
@@ -301,9 +299,12 @@ namespace Valnomex.DataAccess
 
             OleDbDataReader dr;
             RunSql(sql, out dr);
-            if (dr.HasRows)
-                return true;
-            else return false;
+            using (dr)
+            {
+                if (dr.HasRows)
+                    return true;
+                else return false;
+            }
         }
 
         public string GetValue(string sql)

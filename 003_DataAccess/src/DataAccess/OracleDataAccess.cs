@@ -115,10 +115,8 @@ namespace Valnomex.DataAccess
         public void RunProc(string procName, ref IDataParameter[] prams, out OracleDataReader dataReader)
         {
             cmd = CreateCommand(procName, ref prams);
-            dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-
-            if (!isTransaction)
-                Close(); //关闭连接
+            //关闭dataReader时关闭连接（事物中不关）
+            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
         }
 
 
@@ -220,7 +218,8 @@ namespace Valnomex.DataAccess
             if (transaction != null && isTransaction)
                 cmd.Transaction = transaction;
 
-            dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            //关闭dataReader时关闭连接（事物中不关）
+            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -258,7 +257,7 @@ namespace Valnomex.DataAccess
             if (transaction != null && isTransaction)
                 cmd.Transaction = transaction;
 
-            dataReader = cmd.ExecuteReader(CommandBehavior.SingleRow);
+            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
 
             return dataReader;
         }
@@ -406,6 +405,9 @@ namespace Valnomex.DataAccess
             }
             cmd.CommandType = CommandType.Text;
 
+            if (transaction != null && isTransaction)
+                cmd.Transaction = transaction;
+
             object result = cmd.ExecuteScalar();
             string msg = "";
             if (result != null)
@@ -499,6 +501,7 @@ namespace Valnomex.DataAccess
             {
                 con.Dispose();
                 con = null;
+                cmd = null; //命令对象随连接作废
             }
         }
         /// <summary>

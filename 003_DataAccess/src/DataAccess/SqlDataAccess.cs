@@ -73,9 +73,12 @@ namespace Valnomex.DataAccess
 
             SqlDataReader dr;
             RunSql(sql, out dr);
-            if (dr.HasRows)
-                return true;
-            else return false;
+            using (dr)
+            {
+                if (dr.HasRows)
+                    return true;
+                else return false;
+            }
         }
         #endregion
 
@@ -138,10 +141,8 @@ namespace Valnomex.DataAccess
         public void RunProc(string procName, ref IDataParameter[] prams, out SqlDataReader dataReader)
         {
             SqlCommand cmd = CreateCommand(procName, ref prams);
-            dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-
-            if (!isTransaction)
-                Close(); //关闭连接
+            //关闭dataReader时关闭连接（事务中不关）
+            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
         }
 
        /// <summary>
@@ -219,6 +220,8 @@ namespace Valnomex.DataAccess
 
             DataTable dt = new DataTable();
             sda.Fill(dt);
+            if (!isTransaction)
+                Close();
 
             return dt;
         }
@@ -236,10 +239,8 @@ namespace Valnomex.DataAccess
             if (transaction != null && isTransaction)
                 cmd.Transaction = transaction;
 
-            dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-
-            if (!isTransaction)
-                Close();
+            //关闭dataReader时关闭连接（事务中不关）
+            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -267,7 +268,7 @@ namespace Valnomex.DataAccess
             if (transaction != null && isTransaction)
                 cmd.Transaction = transaction;
 
-            dataReader = cmd.ExecuteReader(CommandBehavior.SingleRow);
+            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
 
             return dataReader;
         }

@@ -70,7 +70,7 @@ namespace Valnomex.SystemLayer
             ZipFile(zipStream, FileToZip, zipFile.Name);
             zipStream.Finish();
             zipStream.Close();
-            EProgress(1, 1, 1, 1, "");
+            EProgress?.Invoke(1, 1, 1, 1, "");
             FileCount = 0;
             FileIndex = 0;
         }
@@ -87,7 +87,7 @@ namespace Valnomex.SystemLayer
             ZipDirectory(zipStream, sourceFolder, dir.Name);
             zipStream.Finish();
             zipStream.Close();
-            EProgress(1, 1, 1, 1, "");
+            EProgress?.Invoke(1, 1, 1, 1, "");
             FileCount = 0;
             FileIndex = 0;
         }
@@ -126,24 +126,24 @@ namespace Valnomex.SystemLayer
 
             input = new FileStream(file, FileMode.Open, FileAccess.Read);
 
-            ZipEntry ds = new ZipEntry(zipDir);
-
-            s.PutNextEntry(ds);
-            s.SetLevel(CompressionLevel);
-            byte[] data = new byte[BlockSize];
-
-            int size = input.Read(data, 0, data.Length);
-
-            s.Write(data, 0, size);
-            FileIndex++;
             try
             {
+                ZipEntry ds = new ZipEntry(zipDir);
+
+                s.PutNextEntry(ds);
+                s.SetLevel(CompressionLevel);
+                byte[] data = new byte[BlockSize];
+
+                int size = input.Read(data, 0, data.Length);
+
+                s.Write(data, 0, size);
+                FileIndex++;
                 while (size < input.Length)
                 {
                     int sizeTemp = input.Read(data, 0, data.Length);
                     s.Write(data, 0, sizeTemp);
                     size += sizeTemp;
-                    EProgress(size, (long)input.Length, FileIndex, FileCount, file);
+                    EProgress?.Invoke(size, (long)input.Length, FileIndex, FileCount, file);
                 }
             }
             catch (Exception ex)
@@ -164,6 +164,7 @@ namespace Valnomex.SystemLayer
             {
                 FileCount++;
             }
+            fileStream.Close();
         }
 
         public void UnZip(string sourceFile, string destFolder)
@@ -217,7 +218,7 @@ namespace Valnomex.SystemLayer
                                     Int64 finishValue = Math.Abs(entry.Size);
                                     if (finishValue == 1)
                                         finishValue = finish;
-                                    EProgress(finish, finishValue, FileIndex, FileCount, fileName);
+                                    EProgress?.Invoke(finish, finishValue, FileIndex, FileCount, fileName);
                                 }
                                 else
                                 {
@@ -236,7 +237,7 @@ namespace Valnomex.SystemLayer
                 }
             }
             fileStream.Close();
-            EProgress(1, 1, 1, 1, "");
+            EProgress?.Invoke(1, 1, 1, 1, "");
             FileCount = 0;
             FileIndex = 0;
         }

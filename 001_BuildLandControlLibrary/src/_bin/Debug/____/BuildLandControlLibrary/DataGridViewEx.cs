@@ -124,6 +124,8 @@ namespace BuildLandControlLibrary
             {
                 tlpMain.ColumnStyles.Clear();
                 tlpMain.RowStyles.Clear();
+                for (int i = tlpMain.Controls.Count - 1; i >= 0; i--)
+                    tlpMain.Controls[i].Dispose();
                 tlpMain.Controls.Clear();
                 CreateDataGrid();
             }
