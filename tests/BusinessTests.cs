@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -100,6 +101,8 @@ namespace LandReport.Tests
 
             files.DeleteData(row["ID"].ToString());
             Assert.Empty(files.GetDataByFile_NoAndPro_ID(proId, "C0902005").Rows);
+            Assert.Equal(0, CurrencyFunction.GetCurrentData("File_List", "Page_No"));
+            Assert.Equal("", files.Get_CtnCode(proId));
         }
 
         [Fact]
@@ -109,7 +112,10 @@ namespace LandReport.Tests
             UT_LAND_MR mr = new UT_LAND_MR();
             Assert.Equal("导入坐标成功！", mr.TK_InsertTxtPnt(proId, TempFile(".txt", "[探矿权报盘]\n矿区范围拐点坐标与标高的总行数=5\n1=1,3300000.00,35500000.00\n"
                 + "2=2,3300000.00,35500100.00\n3=3,3300100.00,35500100.00\n4=4,3300100.00,35500000.00\n5=标高,1200,800,1,1\n")));
-            Assert.Equal("", PlotHelper.PlotImport(proId, TempFile(".txt", PlotTxt)));
+            string plots = TempFile(".txt", PlotTxt);
+            Assert.Equal(10, PlotHelper.ReadFile(plots, 2).Count);
+            File.WriteAllText(plots, PlotTxt);
+            Assert.Equal("", PlotHelper.PlotImport(proId, plots));
             string folder = Path.Combine(Application.StartupPath, "File", proId);
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "调查表.pdf"), "pdf");
@@ -121,9 +127,15 @@ namespace LandReport.Tests
             export.ExportProgress += (p, c, fp, fc, f) => progress++;
             Assert.Equal(new[] { "数据导出成功！" }, Answer(export.StartExport));
             Assert.True(File.Exists(zip) && progress > 0);
+            //导出目录不在了：报告失败，不报成功也不悄无声息
+            export = new ExportMDB(proId, Path.Combine(TempFile(""), "导出项目.zip"), "0902");
+            export.ExportProgress += delegate { };
+            Assert.StartsWith("数据导出失败", Assert.Single(Answer(export.StartExport)));
+            Assert.ThrowsAny<Exception>(() => export.ExportMdbFun(proId, CurrencyFunction.GetCurrentDataSql("select * from sysTable_Dict where Business_Type='0902'")));
 
             shipped.Restore();
             Directory.Delete(folder, true);
+            Assert.StartsWith("数据导入失败", Assert.Single(Answer(new ImportMDB(TempFile(".zip", "不是压缩包"), "09").ImportMdbFun)));
             Assert.Equal(new[] { "数据导入成功" }, Import(zip));
             Assert.Equal("导出项目", new Pro_Info_Services().GetDataByPro_Id(proId).Rows[0]["Pro_Name"]);
             Assert.Equal(2, PlotHelper.GetPlots(proId).Rows.Count);
@@ -160,6 +172,7 @@ namespace LandReport.Tests
             string txt = TempFile(".txt", "[采矿权报盘]\n矿区名称=测试矿\n矿区范围拐点坐标与标高的总行数=5\n1=1,3300000.00,35500000.00\n"
                 + "2=2,3300000.00,35500100.00\n3=3,3300100.00,35500100.00\n4=4,3300100.00,35500000.00\n5=标高,1200,800,1,1\n");
             Assert.Equal("导入坐标成功！", mr.InsertTxtPnt(proId, txt));
+            File.WriteAllText(txt, "");
             DataTable pnt = mr.GetPntDate(proId);
             Assert.Equal(new[] { "1", "2", "3", "4", "*" }, pnt.Rows.Cast<DataRow>().Select(r => r["PNT_NO"].ToString()));
             Assert.Equal(3300100.0, Convert.ToDouble(pnt.Rows[2]["X_COORD"]));
@@ -175,6 +188,9 @@ namespace LandReport.Tests
             Assert.StartsWith("导入失败", mr.InsertTxtPnt(proId, noXml));
             Assert.StartsWith("导入失败", mr.TK_InsertTxtPnt(proId, noTxt));
             Assert.StartsWith("导入失败", mr.TK_InsertTxtPnt(proId, noXml));
+            string broken = TempFile(".xml", "<?xml version=\"1.0\"?><ROOT><DATA>");
+            Assert.NotEqual("导入坐标成功！", mr.InsertTxtPnt(proId, broken));
+            Assert.NotEqual("导入坐标成功！", mr.TK_InsertTxtPnt(proId, broken));
             Assert.Equal(5, mr.GetPntDate(proId).Rows.Count);
         }
 
@@ -188,6 +204,36 @@ namespace LandReport.Tests
             Assert.False(TreeViewDataPack.HasChildNode(510104, all));
             DataTable chengdu = new TreeViewDataPack().GetTreeData(510100, 0);
             Assert.Equal(new[] { 510100L, 510104L, 510105L, 510106L, 510107L }, chengdu.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["CTN_CODE"])).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void SqlBuiltFromValuesAndRowsKeepsTheValues()
+        {
+            string id = Guid.NewGuid().ToString();
+            CurrencyFunction.RunSql(DataFun.GetInsertSql("Pro_Info", new[] { "ID", "Pro_Name", "Business_Type" }, new[] { id, "Xi'an 项目", "" }));
+            DataRow row = new Pro_Info_Services().GetDataByPro_Id(id).Rows[0];
+            Assert.Equal(new object[] { "Xi'an 项目", DBNull.Value }, new[] { row["Pro_Name"], row["Business_Type"] });
+            CurrencyFunction.RunSql(DataFun.GetUpdateSql("Pro_Info", new[] { "Pro_Name" }, new[] { "O'Neil" }, "where ID='" + id + "'"));
+            Assert.Equal("O'Neil", new Pro_Info_Services().GetDataByPro_Id(id).Rows[0]["Pro_Name"]);
+
+            DataTable from = new DataTable(), to = new DataTable();
+            from.Columns.Add("Photo", typeof(byte[]));
+            to.Columns.Add("Photo", typeof(byte[]));
+            from.Rows.Add(new object[] { new byte[] { 1, 2, 3 } });
+            DataFun.CopyFields(ref from, ref to);
+            Assert.Equal(new byte[] { 1, 2, 3 }, to.Rows[0]["Photo"]);
+        }
+
+        [Fact]
+        public void PrintingAFormLeavesItsTextBoxesAsTyped()
+        {
+            Form form = new Form();
+            TextBox box = new TextBox { Multiline = true, Text = "第一行\r\n第二行", Size = new Size(300, 60) };
+            form.Controls.Add(box);
+            using (Bitmap bmp = new Bitmap(900, 1500))
+            using (Graphics g = Graphics.FromImage(bmp))
+                new PrintForm().DrawForm(g, form, bmp.Width, bmp.Height, 782);
+            Assert.Equal("第一行\r\n第二行", box.Text);
         }
 
         [Fact]

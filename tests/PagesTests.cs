@@ -225,7 +225,7 @@ namespace LandReport.Tests
             var rows = Rows(sheet);
             Assert.Equal(new[] { "土地分类", "土地分类", "土地分类", "不参与整理面积", "备注" }, rows[1]);
             Assert.Equal("1.25", rows[3][3]);
-            Assert.Equal("合计", rows.Last()[0]);
+            Assert.Equal("总计", rows.Last()[0]);
             Assert.Equal(new[] { "A1:E1", "A2:C2", "A4:A6", "A8:C8", "B4:B5", "D2:D3", "E2:E3" }, Merged(sheet));
             page.Close();
         }

@@ -338,8 +338,8 @@ namespace BuildLandBusiness
 							
                                 TextBox tb = (TextBox)CtrlChild;     
                                 GetPoint(tb);
-                                tb.Text = tb.Text.Replace("\r\n", "");   //去掉文本换行
-                                SizeF stringSize = g.MeasureString(tb.Text, font);
+                                string tbText = tb.Text.Replace("\r\n", "");   //去掉文本换行
+                                SizeF stringSize = g.MeasureString(tbText, font);
                                 if (tb.Width - stringSize.Width < 0)   //文本层级表分析时，1、item过长  2、xxxs 过多,分两种情况
                                 {
                                     StringFormat stringFormat = new StringFormat();           //文本左对齐
@@ -348,14 +348,14 @@ namespace BuildLandBusiness
                                     if ((Convert.ToInt32(stringSize.Width / tb.Width) + 1) * stringSize.Height > tb.Height)   //item过长   if(每行高度*行数》高度)
                                     {
                                         Font fontItem = new Font("仿宋_GB2312", 9);           //文本过长时改变字体大小
-                                        SizeF sf2 = g.MeasureString(tb.Text, fontItem);
+                                        SizeF sf2 = g.MeasureString(tbText, fontItem);
                                         rectangF = new RectangleF(LocationX, LocationY, tb.Width, tb.Height);
-                                        g.DrawString(tb.Text, fontItem, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, stringFormat);
+                                        g.DrawString(tbText, fontItem, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, stringFormat);
                                     }
                                     else                   //个数过长
                                     {
                                         rectangF = new RectangleF(LocationX, LocationY, tb.Width, tb.Height);
-                                        g.DrawString(tb.Text, font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, stringFormat);
+                                        g.DrawString(tbText, font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, stringFormat);
                                     }
 
                                 }
@@ -364,17 +364,17 @@ namespace BuildLandBusiness
                                     if (tb.Name == "tbBaseFarm")          //地用根据用地单位性质来
                                     {
                                         rectangF = new RectangleF(LocationX - 8, LocationY, stringSize.Width + 15, tb.Height);            //tbBaseFarm 地用情况一栏
-                                        g.DrawString("(" + tb.Text + ")", font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, sf);
+                                        g.DrawString("(" + tbText + ")", font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, sf);
                                     }
                                     else if (tb.Name == "tbInfieldArea")           //内部调地面积，中间位置D2
                                     {
                                         rectangF = new RectangleF(LocationX + (tb.Width - stringSize.Width) - 4, LocationY, stringSize.Width, tb.Height);
-                                        g.DrawString(tb.Text, tb.Font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, sf);
+                                        g.DrawString(tbText, tb.Font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, sf);
                                     }
                                     else if (parentForm.Name.Equals("BL_LandTotal_Class") || parentForm.Name.Equals("BL_Land_Class"))
                                     {
                                         sf.Alignment = System.Drawing.StringAlignment.Near;
-                                        if (CtrlName == "TextBoxEx" && tb.Text != "面积总计" && sumY != LocationY)
+                                        if (CtrlName == "TextBoxEx" && tbText != "面积总计" && sumY != LocationY)
                                         {
                                             if (LocationY != tbunderlineY && tbunderlineY != 0)
                                                 WriteInvest = 1 + (int)(((LocationY - tbunderlineY) / 21));
@@ -384,16 +384,16 @@ namespace BuildLandBusiness
                                         }
                                         else
                                         {
-                                            if (tb.Text == "面积总计")
+                                            if (tbText == "面积总计")
                                                 sumY = LocationY;
                                             rectangF = new RectangleF(LocationX + (tb.Width - stringSize.Width) / 2, LocationY + (tb.Height - stringSize.Height) / 2, tb.Width - (tb.Width - stringSize.Width) / 2, stringSize.Height);
                                         }
-                                        g.DrawString(tb.Text, font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, sf);
+                                        g.DrawString(tbText, font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, sf);
                                     }
                                     else
                                     {
                                         rectangF = new RectangleF(LocationX, LocationY, tb.Width, tb.Height);
-                                        g.DrawString(tb.Text, font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, sf);
+                                        g.DrawString(tbText, font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), rectangF, sf);
                                     }
                                 }
 	

@@ -128,7 +128,7 @@ namespace BuildLandBusiness
         {
             string strSql = "select Ctn_Code from UT_LAND_DEVEL where Pro_Id='" + SysParams.EscapeSql(proId) + "'";
             DataTable dt = CurrencyFunction.GetCurrentDataSql(strSql);
-            string Ctn_Code = dt.Rows[0]["Ctn_Code"].ToString();
+            string Ctn_Code = dt.Rows.Count > 0 ? dt.Rows[0]["Ctn_Code"].ToString() : "";
             return Ctn_Code;
         }
         #endregion

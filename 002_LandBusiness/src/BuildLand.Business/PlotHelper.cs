@@ -23,7 +23,7 @@ namespace BuildLandBusiness
             StreamReader sr = null;
             if (File.Exists(filePath))
             {
-                sr = new StreamReader(filePath, System.Text.Encoding.Default);
+                using (sr = new StreamReader(filePath, System.Text.Encoding.Default))
                 switch (type)
                 {
                     case 1:
@@ -336,19 +336,21 @@ namespace BuildLandBusiness
         public static DataSet ExcelToDataSet(string filePath)
         {
             string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" + filePath + ";" + "Extended Properties=\"Excel 8.0;HDR=YES;IMEX=1\"";
-            OleDbConnection myConn = new OleDbConnection(strCon);
-            string strCom = "";
-            OleDbDataAdapter myCommand = null;
-            DataSet myDataSet = new DataSet();
-            myConn.Open();
-            System.Data.DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-            string tableName = schemaTable.Rows[0][2].ToString().Trim();
-            strCom = "select * from [" + tableName + "]";
-            myCommand = new OleDbDataAdapter(strCom, strCon);
-            myCommand.Fill(myDataSet, "Sheet1");
-            myConn.Close();
+            using (OleDbConnection myConn = new OleDbConnection(strCon))
+            {
+                string strCom = "";
+                OleDbDataAdapter myCommand = null;
+                DataSet myDataSet = new DataSet();
+                myConn.Open();
+                System.Data.DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+                string tableName = schemaTable.Rows[0][2].ToString().Trim();
+                strCom = "select * from [" + tableName + "]";
+                myCommand = new OleDbDataAdapter(strCom, strCon);
+                myCommand.Fill(myDataSet, "Sheet1");
+                myConn.Close();
 
-            return myDataSet;
+                return myDataSet;
+            }
         }
 
         public static List<string> ReadFileExcel(DataTable dt, int type)

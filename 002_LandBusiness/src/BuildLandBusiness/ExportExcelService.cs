@@ -141,9 +141,9 @@ namespace BuildLandBusiness.LAND_DEVEL
 
                 MessageBox.Show("导出成功！", "系统提示");
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("保存出错，请检查文件是否被正使用！", "系统提示");
+                MessageBox.Show("保存出错，请检查文件是否被正使用！\n" + ex.Message, "系统提示");
             }
             finally
             {
@@ -221,6 +221,10 @@ namespace BuildLandBusiness.LAND_DEVEL
 
                 }
 
+                range1 = (Microsoft.Office.Interop.Excel.Range)xSt.get_Range((Range)excel.Cells[2, 1], (Range)excel.Cells[mydgv.Rows.Count + 2, dic.Count]);
+
+                range1.Value2 = objVal;
+
                 for (int i = 0; i < mydgv.Rows.Count; i++)
                 {
                     if (i == mydgv.Rows.Count - 1)
@@ -236,12 +240,6 @@ namespace BuildLandBusiness.LAND_DEVEL
                 range1 = (Microsoft.Office.Interop.Excel.Range)xSt.get_Range((Range)excel.Cells[1, 1], (Range)excel.Cells[mydgv.Rows.Count + 2, dic.Count]);
 
                 range1.Borders.LineStyle = 1;
-
-
-
-                range1 = (Microsoft.Office.Interop.Excel.Range)xSt.get_Range((Range)excel.Cells[2, 1], (Range)excel.Cells[mydgv.Rows.Count + 2, dic.Count]);
-
-                range1.Value2 = objVal;
 
                 System.Windows.Forms.Application.DoEvents();
 
@@ -267,9 +265,9 @@ namespace BuildLandBusiness.LAND_DEVEL
 
                 MessageBox.Show("导出成功！", "系统提示");
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("保存出错，请检查文件是否被正使用！", "系统提示");
+                MessageBox.Show("保存出错，请检查文件是否被正使用！\n" + ex.Message, "系统提示");
             }
             finally
             {
@@ -495,9 +493,9 @@ namespace BuildLandBusiness.LAND_DEVEL
 
                 MessageBox.Show("导出成功！", "系统提示");
             }
-            catch 
+            catch (Exception ex)
             {
-                MessageBox.Show("保存出错，请检查文件是否被正使用！", "系统提示");
+                MessageBox.Show("保存出错，请检查文件是否被正使用！\n" + ex.Message, "系统提示");
             }
             finally
             {
@@ -599,6 +597,10 @@ namespace BuildLandBusiness.LAND_DEVEL
                 range1.Merge(false);
                 range1.Value2 = "备注";
 
+                range1 = (Microsoft.Office.Interop.Excel.Range)xSt.get_Range((Range)excel.Cells[4, 1], (Range)excel.Cells[mydgv.Rows.Count + 3, dic.Count]);
+
+                range1.Value2 = objVal;
+
                 string type1 = null;
                 string type2 = null;
 
@@ -666,12 +668,6 @@ namespace BuildLandBusiness.LAND_DEVEL
 
                 range1.Borders.LineStyle = 1;
 
-
-
-                range1 = (Microsoft.Office.Interop.Excel.Range)xSt.get_Range((Range)excel.Cells[4, 1], (Range)excel.Cells[mydgv.Rows.Count + 3, dic.Count]);
-
-                range1.Value2 = objVal;
-
                 System.Windows.Forms.Application.DoEvents();
 
                 excel.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlCenter;
@@ -692,9 +688,9 @@ namespace BuildLandBusiness.LAND_DEVEL
 
                 MessageBox.Show("导出成功！", "系统提示");
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("保存出错，请检查文件是否被正使用！", "系统提示");
+                MessageBox.Show("保存出错，请检查文件是否被正使用！\n" + ex.Message, "系统提示");
             }
             finally
             {

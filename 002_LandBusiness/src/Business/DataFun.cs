@@ -38,7 +38,7 @@ namespace BuildLandBusiness
                         if (dt2.Columns.Count > j && dt1.Columns.Count > j && dt2.Columns[j].ColumnName == dt1.Columns[j].ColumnName)
                         {
                             if (dt1.Rows[i][j].ToString() != "")
-                                dr2[dt1.Columns[j].ColumnName] = dt1.Rows[i][j].ToString();
+                                dr2[dt1.Columns[j].ColumnName] = dt1.Columns[j].DataType == typeof(Byte[]) ? dt1.Rows[i][j] : dt1.Rows[i][j].ToString();
                             else if (dt1.Columns[j].DataType == typeof(Byte[]))
                             {
                                 dr2[dt1.Columns[j].ColumnName] = new byte[1];
@@ -51,7 +51,7 @@ namespace BuildLandBusiness
                             if (dt2.Columns[k].ColumnName == dt1.Columns[j].ColumnName)
                             {
                                 if (dt1.Rows[i][j].ToString() != "")
-                                    dr2[dt1.Columns[j].ColumnName] = dt1.Rows[i][j].ToString();
+                                    dr2[dt1.Columns[j].ColumnName] = dt1.Columns[j].DataType == typeof(Byte[]) ? dt1.Rows[i][j] : dt1.Rows[i][j].ToString();
                                 else if (dt1.Columns[j].DataType == typeof(Byte[]))
                                 {
                                     dr2[dt1.Columns[j].ColumnName] = new byte[1];
@@ -142,7 +142,7 @@ namespace BuildLandBusiness
                     for (int i = 0; i < fieldName.Length; i++)
                     {
                         fieldstr = fieldstr + fieldName[i] + ",";
-                        fieldVlaueStr = fieldVlaueStr + "'" + fieldValue[i] + "',";
+                        fieldVlaueStr = fieldVlaueStr + (string.IsNullOrEmpty(fieldValue[i]) ? "null," : "'" + SqlText.Escape(fieldValue[i]) + "',");
                     }
                 }
                 else
@@ -153,13 +153,13 @@ namespace BuildLandBusiness
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
                     fieldstr = fieldstr + dt.Columns[i].ColumnName + ",";
-                    fieldVlaueStr = fieldVlaueStr + "'" + dr[dt.Columns[i].ColumnName].ToString() + "',";
+                    fieldVlaueStr = fieldVlaueStr + (dr[dt.Columns[i].ColumnName].ToString() == "" ? "null," : "'" + SqlText.Escape(dr[dt.Columns[i].ColumnName].ToString()) + "',");
                 }
             }
 
             fieldstr = fieldstr.TrimEnd(',') + ")";
             fieldVlaueStr = fieldVlaueStr.TrimEnd(',') + ") ";
-            return fieldstr + fieldVlaueStr.Replace("''", "null");
+            return fieldstr + fieldVlaueStr;
 
         }
         /// <summary>
@@ -222,7 +222,7 @@ namespace BuildLandBusiness
                 {
                     for (int i = 0; i < fieldName.Length; i++)
                     {
-                        fieldstr = fieldstr + fieldName[i] + "='" + fieldValue[i] + "',";
+                        fieldstr = fieldstr + fieldName[i] + "='" + SqlText.Escape(fieldValue[i]) + "',";
                     }
                 }
                 else
@@ -232,7 +232,7 @@ namespace BuildLandBusiness
             {
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
-                    fieldstr = fieldstr + dt.Columns[i].ColumnName + "='" + dr.ItemArray[i].ToString() + "',";
+                    fieldstr = fieldstr + dt.Columns[i].ColumnName + "='" + SqlText.Escape(dr.ItemArray[i].ToString()) + "',";
                 }
             }
 

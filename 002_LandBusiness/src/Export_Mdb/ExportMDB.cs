@@ -68,9 +68,10 @@ namespace BuildLandBusiness
                 zp.ZipFileMain(SysParams.strMdbPath, zipPath);
                 MessageBox.Show("数据导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch
+            catch (Exception ex)
             {
                 DelFloder();
+                MessageBox.Show("数据导出失败：" + ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -129,6 +130,7 @@ namespace BuildLandBusiness
             catch
             {
                 trans.Close(false);
+                throw;
             }
         }
     }

@@ -228,7 +228,7 @@ namespace BuildLandBusiness
             string strSql = "select max(" + columnName + ") as maxValue from " + tableName;
             IDataAccess dataAccess = SysParams.AccessConnection();
             dataAccess.RunSql(strSql, ref dt);
-            return int.Parse(dt.Rows[0]["maxValue"].ToString());
+            return dt.Rows[0]["maxValue"].ToString() == "" ? 0 : int.Parse(dt.Rows[0]["maxValue"].ToString());
 
         }
         /// <summary>

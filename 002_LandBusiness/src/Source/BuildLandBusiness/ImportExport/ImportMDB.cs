@@ -36,9 +36,9 @@ namespace BuildLandBusiness
         {
             ExportMDB exportMDB = new ExportMDB("", "", "");
             IDataAccess tran = SysParams.AccessConnection(true);
-            this.UnZip();
             try
             {
+                this.UnZip();
                 string strsql = "select * from Pro_Info";
                 DataTable dtspro = CurrencyFunction.RunSqlByImportDB(strsql, importMdb);
                 // 导入每一个项目
@@ -191,9 +191,10 @@ namespace BuildLandBusiness
                 tran.Close(true);
                 MessageBox.Show("数据导入成功","系统提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 tran.Close(false);
+                MessageBox.Show("数据导入失败：" + ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -244,6 +245,7 @@ namespace BuildLandBusiness
                     System.IO.Directory.Delete(SysParams.zipFileFolder, true);
                     System.IO.Directory.CreateDirectory(SysParams.zipFileFolder);
                 }
+                throw;
             }
         }
 

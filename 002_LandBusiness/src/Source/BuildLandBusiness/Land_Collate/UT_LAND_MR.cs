@@ -186,11 +186,11 @@ namespace BuildLandBusiness
             trans.RunSql(strSql);
             if (filePath.ToLower().IndexOf(".xml") > 0)
             {
-                string cord = GetCK_XMLCoordinate(filePath);
-                if (cord.Length == 0)
-                    { trans.Close(false); return "导入失败，采矿权报盘XML文件中没有坐标相关信息！"; }
                 try
                 {
+                    string cord = GetCK_XMLCoordinate(filePath);
+                    if (cord.Length == 0)
+                        { trans.Close(false); return "导入失败，采矿权报盘XML文件中没有坐标相关信息！"; }
                     string[] ckend = null;
                     ArrayList lstArr = CKAnalyzedPoints(cord, ref ckend);
                     int rowid = 0, rowidpnt = 0;
@@ -223,12 +223,12 @@ namespace BuildLandBusiness
             }
             else
             {
-                string[] stringCoord = UT_LAND_MR.ReadFile(filePath).ToArray();
-                if (stringCoord.Length == 0)
-                    { trans.Close(false); return "导入失败，不是标准的采矿权报盘文件！"; }
-
                 try
                 {
+                    string[] stringCoord = UT_LAND_MR.ReadFile(filePath).ToArray();
+                    if (stringCoord.Length == 0)
+                        { trans.Close(false); return "导入失败，不是标准的采矿权报盘文件！"; }
+
                     for (int i = 0; i < stringCoord.Length; i++)
                     {
                         string id = System.Guid.NewGuid().ToString();
@@ -267,12 +267,11 @@ namespace BuildLandBusiness
             trans.RunSql(strSql);
             if (filePath.ToLower().IndexOf(".xml") > 0)
             {
-                string cord = GetCK_XMLCoordinate(filePath);
-                SavePointsStr(cord, projId);
-                if (cord.Length == 0)
-                    { trans.Close(false); return "导入失败，探矿权报盘XML文件中没有坐标相关信息！"; }
                 try
                 {
+                    string cord = GetCK_XMLCoordinate(filePath);
+                    if (cord.Length == 0)
+                        { trans.Close(false); return "导入失败，探矿权报盘XML文件中没有坐标相关信息！"; }
                     string[] ckend = null;
                     ArrayList lstArr = TKAnalyzedPoints(cord, ref ckend);
                     int rowid = 0, rowidpnt = 0;
@@ -316,6 +315,7 @@ namespace BuildLandBusiness
                             trans.RunSql(strSql);
                         }
                     }
+                    SavePointsStr(cord, projId);
                     trans.Close(true);
                     return "导入坐标成功！";
                 }
@@ -327,12 +327,12 @@ namespace BuildLandBusiness
             }
             else
             {
-                string[] stringCoord = UT_LAND_MR.ReadFile(filePath).ToArray();
-                if (stringCoord.Length == 0)
-                    { trans.Close(false); return "导入失败，不是标准的采矿权报盘文件！"; }
-
                 try
                 {
+                    string[] stringCoord = UT_LAND_MR.ReadFile(filePath).ToArray();
+                    if (stringCoord.Length == 0)
+                        { trans.Close(false); return "导入失败，不是标准的采矿权报盘文件！"; }
+
                     for (int i = 0; i < stringCoord.Length; i++)
                     {
                         string id = System.Guid.NewGuid().ToString();
@@ -401,8 +401,7 @@ namespace BuildLandBusiness
             if (System.IO.File.Exists(filePath))
             {
 
-                objReader = new System.IO.StreamReader(filePath, System.Text.Encoding.Default);
-
+                using (objReader = new System.IO.StreamReader(filePath, System.Text.Encoding.Default))
                 while ((tempStr = objReader.ReadLine()) != null)
                 {
                     if (tempStr.Contains("矿区范围拐点坐标与标高的总行数")) zbbj = true;

@@ -213,7 +213,7 @@ namespace BuildLandBusiness
                 //第二上级
                 strSql = "select Parent_Code from sysCanton_Code where Ctn_Code=" + int.Parse(ctnCodeStr);
                 tempTab = CurrencyFunction.GetCurrentDataSql(strSql);
-                ctnCodeStr = "'" + ctnCodeStr + "','" + tempTab.Rows[0]["Parent_Code"].ToString() + "'";
+                ctnCodeStr = "'" + ctnCodeStr + "','" + (tempTab.Rows.Count > 0 ? tempTab.Rows[0]["Parent_Code"].ToString() : "") + "'";
             }
             return ctnCodeStr;
         }
