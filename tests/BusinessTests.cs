@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -222,18 +221,6 @@ namespace LandReport.Tests
             from.Rows.Add(new object[] { new byte[] { 1, 2, 3 } });
             DataFun.CopyFields(ref from, ref to);
             Assert.Equal(new byte[] { 1, 2, 3 }, to.Rows[0]["Photo"]);
-        }
-
-        [Fact]
-        public void PrintingAFormLeavesItsTextBoxesAsTyped()
-        {
-            Form form = new Form();
-            TextBox box = new TextBox { Multiline = true, Text = "第一行\r\n第二行", Size = new Size(300, 60) };
-            form.Controls.Add(box);
-            using (Bitmap bmp = new Bitmap(900, 1500))
-            using (Graphics g = Graphics.FromImage(bmp))
-                new PrintForm().DrawForm(g, form, bmp.Width, bmp.Height, 782);
-            Assert.Equal("第一行\r\n第二行", box.Text);
         }
 
         [Fact]

@@ -92,6 +92,7 @@ namespace LandReport.Tests
         public void PrintFormDrawsThePage()
         {
             LandRegistration f = Filled(NewProject("0818"));
+            Find<TextBox>(f, "Content").Text = "第一行\r\n第二行";
             using (Bitmap bmp = new Bitmap(900, 1500))
             {
                 using (Graphics g = Graphics.FromImage(bmp))
@@ -105,6 +106,7 @@ namespace LandReport.Tests
                         if (bmp.GetPixel(x, y).GetBrightness() < 0.5f) dark++;
                 Assert.True(dark > 1000, "dark pixels: " + dark);
             }
+            Assert.Equal("第一行\r\n第二行", Find<TextBox>(f, "Content").Text);
         }
     }
 }
