@@ -3,8 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using BuildDevelop;
 using BuildDevelop.Ground;
 using BuildLandBusiness;
+using Mono.Data.Sqlite;
 using Xunit;
 using static LandReport.Tests.Dialogs;
 
@@ -52,6 +54,29 @@ namespace LandReport.Tests
             Assert.Equal("Content值", Find<TextBox>(again, "Content").Text);
             Assert.True(Find<CheckBox>(again, "APMortgagee").Checked);
             Assert.False(Find<RadioButton>(again, "APPassport").Checked);
+
+            //主窗体中点下部树的其他报件材料，再移到土地登记申请：页面读出保存的内容
+            var window = new GroundMainWindow("08");
+            window.Show();
+            window.CreateTreeTop("08", proId);
+            TreeView tvButtom = Find<TreeView>(window, "tvButtom");
+            TreeNode root = tvButtom.Nodes.Find("rootNode", false)[0];
+            Rectangle at = root.LastNode.Bounds;
+            Call(window, "tvButtom_MouseDown", tvButtom, new MouseEventArgs(MouseButtons.Left, 1, at.X + 1, at.Y + 1, 0));
+            tvButtom.SelectedNode = root.FirstNode;
+            Assert.Equal("Content值", Find<TextBox>(window, "Content").Text);
+            Answer(window.Close, DialogResult.Yes);
+
+            //项目没有申请行时保存：事务随之结束，之后新建的项目写进了文件
+            string bare = NewProject("0818");
+            CurrencyFunction.RunSql("delete from UT_LAND_APPLICATION where Pro_Id='" + bare + "'");
+            Assert.True(Filled(bare).SaveData());
+            string later = NewProject("0818");
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + ShippedDatabase.Db))
+            {
+                conn.Open();
+                Assert.Equal(1L, new SqliteCommand("select count(*) from Pro_Info where ID='" + later + "'", conn).ExecuteScalar());
+            }
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -78,8 +79,11 @@ namespace LandReport.Tests
             Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Sort"].Value.ToString()));
             Assert.Equal("锦江区三圣乡", grid.Rows[0].Cells["Pro_Value"].Value);
             Assert.Equal(new object[] { "联系人", "张三" }, new[] { grid.Rows[6].Cells["Pro_Name"].Value, grid.Rows[6].Cells["Pro_Value"].Value });
-            Assert.Equal(new[] { "删除不可恢复,确定删除吗？" }, Answer(() => ClickCell(grid, "colDo", 6), DialogResult.Yes));
+            grid.Sort(grid.Columns["Sort"], ListSortDirection.Descending);
+            Assert.Equal(new[] { "删除不可恢复,确定删除吗？" }, Answer(() => ClickCell(grid, "colDo", 0), DialogResult.Yes));
             Assert.Equal(6, new Land_Info().GetData(proId).Rows.Count);
+            Assert.DoesNotContain("联系人", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Pro_Name"].Value));
+            grid.Sort(grid.Columns["Sort"], ListSortDirection.Ascending);
 
             var rows = Rows(Export(page, "btnExcl", "基本信息表"));
             Assert.Equal("基本信息表", rows[0][0]);

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BuildDevelop;
 using BuildLandBusiness;
@@ -109,6 +111,21 @@ namespace LandReport.Tests
             DataTable before = sys.Get_sysCtn_Paramter();
             try
             {
+                //参数表没有行政区时编辑行政区字典：列出全省
+                CurrencyFunction.RunSql("DELETE FROM sysCtn_Paramter");
+                foreach (Form window in new Form[] { new LAND_PrpMainWindow("10"), new MainWindow("06") })
+                {
+                    string province = null;
+                    Answer(() => Call(window, "tmEditDictionary_Click"), DialogResult.OK, f =>
+                    {
+                        if (!(f is SelectCity) || !f.Visible) return;
+                        province = ((TreeView)f.Controls["tvCity"]).Nodes[0].Text;
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    Assert.Equal("四川省", province);
+                    window.Dispose();
+                }
+
                 var start = new BuessiesType();
                 var select = new SelectCity(start, 0, 0, 0);
                 var tree = (TreeView)select.Controls["tvCity"];
@@ -127,6 +144,21 @@ namespace LandReport.Tests
                 Assert.Equal("09", start.BuessType);
                 DataRow row = sys.Get_sysCtn_Paramter().Rows[0];
                 Assert.Equal(new[] { "510104", "锦江区", "510104", "09" }, new[] { row["CTN_CODE"], row["CTN_NAME"], row["CTN_ABB"], row["Task_Type"] }.Select(v => v.ToString()));
+
+                //存下的业务类型不可用：提示后再确定一次，打开所选业务的主窗体
+                CurrencyFunction.RunSql("update sysCtn_Paramter set Task_Type='07'");
+                var confirmed = new List<Form>();
+                Form opened = null;
+                List<string> said = Answer(() => typeof(BuessiesType).Assembly.GetType("BuildDevelop.Program").GetMethod("StartUserLogin", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null),
+                    DialogResult.Yes, f =>
+                    {
+                        if (!f.Visible || confirmed.Contains(f)) return;
+                        confirmed.Add(f);
+                        if (f is BuessiesType) Call(f, "picbOk_Click");
+                        else if (f is lAND_MRMainWindow) { opened = f; f.BeginInvoke(new Action(f.Close)); }
+                    });
+                Assert.Equal(new[] { "请选择业务类型！", "您确定退出本系统吗？" }, said);
+                Assert.IsType<lAND_MRMainWindow>(opened);
             }
             finally
             {

@@ -243,6 +243,11 @@ namespace LandReport.Tests
             Assert.Equal(new[] { "该业务的必备材料" + string.Concat(new[] { "C0902005", "C0902007", "C0902008" }.Select(named)) + "必须上传其中2条附件" },
                 upload(new[] { "C0902001", "C0902002", "C0902003", "C0902006" }));
             Assert.Equal(new[] { "检查通过！" }, upload(new[] { "C0902005", "C0902008" }));
+
+            //选中业务类型结点时导出：提示先选项目
+            TreeView tvTop = Field<TreeView>(window, "tvTop");
+            tvTop.SelectedNode = tvTop.SelectedNode.Parent;
+            Assert.Equal(new[] { "请选择要导出的项目!" }, Answer(() => Call(window, "tbDataExport_Click")));
             Answer(window.Close, DialogResult.Yes);
         }
 
@@ -258,6 +263,24 @@ namespace LandReport.Tests
             Assert.Equal(Color.Red, color("C0902001"));
             Assert.NotEqual(Color.Red, color("C0902002"));
             Assert.NotEqual(Color.Red, color("C0902004"));
+
+            //选中两行材料时删除一个附件：重新加载后仍列出附件所属那一行的其余附件
+            for (int i = 0; i < 2; i++)
+                CurrencyFunction.RunSql("insert into File_List (ID,Pro_Id,File_No,Current_File_Name,File_Type) values ('" + Guid.NewGuid() + "','" + proId + "','C0902003','" + Guid.NewGuid() + "','.pdf')");
+            page.InitForm();
+            DataGridViewRow third = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colFile_No"].Value == "C0902003");
+            grid.Rows[0].Selected = true;
+            third.Selected = true;
+            var files = Find<DataGridView>(page, "lvFileList");
+            Assert.Equal(2, files.Rows.Count);
+            files.Rows[0].Selected = true;
+            Assert.Equal(new[] { "删除不可恢复,确定删除吗？", "删除成功!" }, Answer(Find<Button>(page, "btnDel").PerformClick, DialogResult.Yes));
+            Assert.Equal(1, files.Rows.Count);
+            Assert.Equal("C0902003", grid.SelectedRows[0].Cells["colFile_No"].Value);
+            //取消选中材料行后删除剩下的附件：不再随后提示删除失败
+            grid.ClearSelection();
+            files.Rows[0].Selected = true;
+            Assert.Equal(new[] { "删除不可恢复,确定删除吗？", "删除成功!" }, Answer(Find<Button>(page, "btnDel").PerformClick, DialogResult.Yes));
             ((Form)page.Parent).Close();
         }
 

@@ -42,6 +42,7 @@ namespace BuildDevelop
         private string ctnAbb = "";
 
         SysTableClass sysTableClass = new SysTableClass();
+        ToolTip tiptool = new ToolTip();
         private System.Windows.Forms.Label lblNO2;
         private System.Windows.Forms.PictureBox picNO2;
         private System.Windows.Forms.Label lblNO6;
@@ -457,11 +458,11 @@ namespace BuildDevelop
         {
             SelectCity selectCity = new SelectCity(this, 0, 0, 0);
             selectCity.ShowDialog();
+            selectCity.Dispose();
         }
 
         private void btnSelectCity_MouseEnter(object sender, System.EventArgs e)
         {
-            ToolTip tiptool = new ToolTip();
             tiptool.SetToolTip(this.btnSelectCity, "点击此处选择行政区");
         }
 

@@ -177,6 +177,7 @@ namespace BuildDevelop
                             {
                                 strMsg = "项目中已经上传了名称为“" + filename + "”的附件，不能存在同名附件，请修改文件名后再上传！";
                                 MessageBox.Show(strMsg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                loadRightWinFrom();
                                 return;
                             }
                         }
@@ -185,6 +186,7 @@ namespace BuildDevelop
                             strMsg = "名称为“" + filename + "”的附件，文件名中存在特殊字符，请修改文件名后再上传！";
 
                             MessageBox.Show(strMsg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            loadRightWinFrom();
                             return;
                         }
                     }
@@ -198,7 +200,7 @@ namespace BuildDevelop
             catch
             {
                 MessageBox.Show(strMsg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                if (path != null)
+                if (path != null && File.Exists(path))
                     File.Delete(path);
                 
             }
@@ -211,9 +213,9 @@ namespace BuildDevelop
         {
             string FileNo = null;
 
-            if (dgvFileDict.SelectedRows != null)
+            if (dgvFileDict.SelectedRows.Count > 0)
             {
-                FileNo = dgvFileDict.SelectedCells[0].Value.ToString();
+                FileNo = dgvFileDict.SelectedRows[0].Cells["colFile_No"].Value.ToString();
             }
 
             InitForm();

@@ -361,6 +361,7 @@ namespace BuildDevelop
         /// </summary>
         private void InitBuildInfo()
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             string fProId = "";
             if (tvTop.SelectedNode != null)
@@ -494,7 +495,7 @@ namespace BuildDevelop
 
                         TreeNode treeNodeLeft;
 
-                        if (dt.Rows[0]["Business_Type"].ToString().Equals("0901"))
+                        if (dt.Rows.Count > 0 && dt.Rows[0]["Business_Type"].ToString().Equals("0901"))
                         {
                             treeNodeLeft = new TreeNode("建设项目压覆矿产资源基本信息");
                             treeNodeLeft.Tag = "MR_InFo_New";
@@ -920,13 +921,14 @@ namespace BuildDevelop
 
             SysTableClass sysTableClass = new SysTableClass();
             DataTable dt = sysTableClass.Get_sysCtn_Paramter();
-            string countryCode = "";
+            string countryCode = "0";
             if (dt.Rows.Count > 0)
             {
                 countryCode = dt.Rows[0]["Ctn_Code"].ToString();
             }
             SelectCity city = new SelectCity(this, 4, int.Parse(countryCode), 0);
             city.ShowDialog();
+            city.Dispose();
         }
         /// <summary>
         /// 获取窗体状态
@@ -947,7 +949,7 @@ namespace BuildDevelop
                     State = 1;
                     break;
             }
-            frmState.InsertFrmState(State, this.Location.X, this.Location.Y, this.Width, this.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
+            frmState.InsertFrmState(State, this.RestoreBounds.X, this.RestoreBounds.Y, this.RestoreBounds.Width, this.RestoreBounds.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
         }
 
 
@@ -980,6 +982,7 @@ namespace BuildDevelop
                     {
                         if (MessageBox.Show("删除不可恢复,确定删除吗？", "系统提示", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
+                            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
                             plLeft.Controls.Clear();
                             if (tvTop.SelectedNode.Tag.ToString() != "0")
                             {
@@ -1008,6 +1011,7 @@ namespace BuildDevelop
         /// <returns></returns>
         private Form LoadFrm(string style, string nodeId)
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             Form frm = null;
             String strPlotId = String.Empty;
@@ -1048,7 +1052,7 @@ namespace BuildDevelop
         /// </summary>
         public bool CheckPnt()
         {
-            if (this.tvTop.SelectedNode.Parent.Tag.ToString() == "0902")
+            if (this.tvTop.SelectedNode != null && this.tvTop.SelectedNode.Parent != null && this.tvTop.SelectedNode.Parent.Tag.ToString() == "0902")
             {
                 UT_LAND_MR MR = new UT_LAND_MR();
                 if (MR.GetPntCount(this.tvTop.SelectedNode.Tag.ToString()))
@@ -1060,7 +1064,7 @@ namespace BuildDevelop
 
         public bool CheckHXFW()
         {
-            if (this.tvTop.SelectedNode.Parent.Tag.ToString() == "0902")
+            if (this.tvTop.SelectedNode != null && this.tvTop.SelectedNode.Parent != null && this.tvTop.SelectedNode.Parent.Tag.ToString() == "0902")
             {
                 UT_LAND_MR MR = new UT_LAND_MR();
                 if (MR.GetHXFWCount(this.tvTop.SelectedNode.Tag.ToString()))
@@ -1418,7 +1422,8 @@ namespace BuildDevelop
                     if (dt.Rows[i][0].ToString().Contains("@"))
                     {
                         string[] Tmp = dt.Rows[i][0].ToString().Split(',');
-                        Names.Add(Tmp[3]);
+                        if (Tmp.Length > 3)
+                            Names.Add(Tmp[3]);
                     }
 
                 }
@@ -1444,7 +1449,8 @@ namespace BuildDevelop
                 {
                     string Tmp = strArr[i];
                     string[] t = Tmp.Split(',');
-                    Names.Add(t[3]);
+                    if (t.Length > 3)
+                        Names.Add(t[3]);
                 }
             }
 

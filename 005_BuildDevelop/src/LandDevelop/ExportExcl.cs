@@ -95,6 +95,7 @@ namespace BuildDevelop
             {
                 tbDbPath.Text = openfile.FileName; 
             }
+            openfile.Dispose();
 
           
         }

@@ -361,6 +361,7 @@ namespace BuildDevelop
         /// </summary>
         private void InitBuildInfo()
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             string selectedId = "";
             if (tvTop.SelectedNode != null)
@@ -866,13 +867,14 @@ namespace BuildDevelop
         {
             SysTableClass sys_Table = new SysTableClass();
             DataTable dt = sys_Table.Get_sysCtn_Paramter();
-            string Ctn = "";
+            string Ctn = "0";
             if (dt.Rows.Count > 0)
             {
                 Ctn = dt.Rows[0]["Ctn_Code"].ToString();
             }
             SelectCity selectCity = new SelectCity(this, 4, int.Parse(Ctn), 0);
             selectCity.ShowDialog();
+            selectCity.Dispose();
         }
         #endregion
 
@@ -895,7 +897,7 @@ namespace BuildDevelop
                     FormState = 1;
                     break;
             }
-            frmState.InsertFrmState(FormState, this.Location.X, this.Location.Y, this.Width, this.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
+            frmState.InsertFrmState(FormState, this.RestoreBounds.X, this.RestoreBounds.Y, this.RestoreBounds.Width, this.RestoreBounds.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
         }
         #endregion
 
@@ -927,6 +929,7 @@ namespace BuildDevelop
             {
                 if (MessageBox.Show("删除不可恢复,确定删除吗？", "系统提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
+                    while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
                     plLeft.Controls.Clear();
                     if (tvTop.SelectedNode.Tag.ToString() != "0")
                     {
@@ -949,6 +952,7 @@ namespace BuildDevelop
         #region 打开子窗体
         private Form LoadFrm(string style, string nodeId)
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             Form frm = null;
             switch (style)

@@ -54,8 +54,7 @@ namespace BuildDevelop
                 {
                     MessageBox.Show("请选择业务类型！", "操作提示",
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    BuessiesType w = new BuessiesType();
-                    w.ShowDialog();
+                    StartUserLogin();
                 }
             }
         }

@@ -372,6 +372,7 @@ namespace BuildDevelop
         /// </summary>
         private void InitBuildInfo()
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             string nodeId = "";
             if (tvTop.SelectedNode != null)
@@ -885,13 +886,14 @@ namespace BuildDevelop
         {
             SysTableClass sysTableClass = new SysTableClass();
             DataTable dt = sysTableClass.Get_sysCtn_Paramter();
-            string groCtn = "";
+            string groCtn = "0";
             if (dt.Rows.Count > 0)
             {
                 groCtn = dt.Rows[0]["Ctn_Code"].ToString();
             }
             SelectCity selectCity = new SelectCity(this, 4, int.Parse(groCtn), 0);
             selectCity.ShowDialog();
+            selectCity.Dispose();
         }
         /// <summary>
         /// 自定义保存界面参数设置
@@ -911,8 +913,8 @@ namespace BuildDevelop
                     t = 1;
                     break;
             }
-            frmState.InsertFrmState(t, this.Location.X, this.Location.Y,
-                this.Width, this.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
+            frmState.InsertFrmState(t, this.RestoreBounds.X, this.RestoreBounds.Y,
+                this.RestoreBounds.Width, this.RestoreBounds.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
         }
 
         /// <summary>
@@ -944,6 +946,7 @@ namespace BuildDevelop
             {
                 if (MessageBox.Show("删除不可恢复,确定删除吗？", "系统提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
+                    while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
                     plLeft.Controls.Clear();
                     if (tvTop.SelectedNode.Tag.ToString() != "0")
                     {
@@ -970,6 +973,7 @@ namespace BuildDevelop
         /// <returns></returns>
         private Form LoadFrm(string style, string nodeId)
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             Form subForm = null;
             switch (style)

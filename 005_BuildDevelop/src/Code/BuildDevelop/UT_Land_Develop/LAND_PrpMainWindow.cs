@@ -307,6 +307,7 @@ namespace BuildDevelop
 
         private void InitBuildInfo()
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             string proId = "";
             if (tvTop.SelectedNode!=null)
@@ -797,13 +798,14 @@ namespace BuildDevelop
         {
             SysTableClass ST = new SysTableClass();
             System.Data.DataTable dt = ST.Get_sysCtn_Paramter();
-            string citys = "";
+            string citys = "0";
             if (dt.Rows.Count > 0)
             {
                 citys = dt.Rows[0]["Ctn_Code"].ToString();
             }
             SelectCity selectCity = new SelectCity(this, 4, int.Parse(citys), 0);
             selectCity.ShowDialog();
+            selectCity.Dispose();
         }
         #region 窗体状态
 
@@ -825,7 +827,7 @@ namespace BuildDevelop
                 default:
                     break;
             }
-            frmState.InsertFrmState(State, this.Location.X, this.Location.Y, this.Width, this.Height, this.spcTop.SplitterDistance, this.spcLeft.SplitterDistance);
+            frmState.InsertFrmState(State, this.RestoreBounds.X, this.RestoreBounds.Y, this.RestoreBounds.Width, this.RestoreBounds.Height, this.spcTop.SplitterDistance, this.spcLeft.SplitterDistance);
         }
         #endregion
 
@@ -861,6 +863,7 @@ namespace BuildDevelop
             {
                 if (MessageBox.Show("删除不可恢复,确定删除吗？", "系统提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
+                    while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
                     plLeft.Controls.Clear();
                     if (tvTop.SelectedNode.Tag.ToString() != "0")
                     {
@@ -892,6 +895,7 @@ namespace BuildDevelop
         /// <returns></returns>
         private Form LoadFrm(string style, string nodeId)
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             Form form = null;
             switch (style)

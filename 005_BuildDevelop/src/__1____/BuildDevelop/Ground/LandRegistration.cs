@@ -425,9 +425,8 @@ namespace BuildDevelop.Ground
                         }
                     }
                     uT_LAND_APPLICATION_Services.UpdateData(dtCheck, DataAccess);
-
-                    DataAccess.Close(true);
                 }
+                DataAccess.Close(true);
                 InitForm();
                 IsChangeData = false;
                 return true;

@@ -187,7 +187,7 @@ namespace BuildDevelop
                 if (colName == "Pro_Area")
                 {
                     double Inv_Area = 0;
-                    if (this.reg1.IsMatch(this.dgvLand_Neta.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].EditedFormattedValue.ToString()) && this.reg1.IsMatch(cellValue) && cellValue != "0")
+                    if (this.reg1.IsMatch(this.dgvLand_Neta.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].EditedFormattedValue.ToString()) && this.reg1.IsMatch(cellValue) && Convert.ToDouble(cellValue) != 0)
                     {
                         double areaD = Convert.ToDouble(cellValue);
                         double moneyD = Convert.ToDouble(this.dgvLand_Neta.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].EditedFormattedValue);
@@ -213,7 +213,7 @@ namespace BuildDevelop
                 {
                     double Inv_Area = 0;
                     String SJGCL = this.dgvLand_Neta.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].EditedFormattedValue.ToString();
-                    if (this.reg1.IsMatch(SJGCL) && this.reg1.IsMatch(cellValue) && SJGCL != "0")
+                    if (this.reg1.IsMatch(SJGCL) && this.reg1.IsMatch(cellValue) && Convert.ToDouble(SJGCL) != 0)
                     {
                         double moneyD = Convert.ToDouble(cellValue);
                         double areaD = Convert.ToDouble(this.dgvLand_Neta.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].EditedFormattedValue);

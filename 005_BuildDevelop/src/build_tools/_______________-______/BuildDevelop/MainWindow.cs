@@ -349,6 +349,7 @@ namespace BuildDevelop
         /// </summary>
         private void InitBuildInfo()
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             string strProId = "";
             if (tvTop.SelectedNode != null)
@@ -880,7 +881,7 @@ namespace BuildDevelop
             SysTableClass sys = new SysTableClass();
 
             DataTable dt = sys.Get_sysCtn_Paramter();
-            string cityId = "";
+            string cityId = "0";
 
             if (dt.Rows.Count > 0)
             {
@@ -888,6 +889,7 @@ namespace BuildDevelop
             }
             SelectCity city = new SelectCity(this, 4, int.Parse(cityId), 0);
             city.ShowDialog();
+            city.Dispose();
         }
 
         private void InsertfrmState()
@@ -908,7 +910,7 @@ namespace BuildDevelop
 
             }
 
-            this.frmState.InsertFrmState(frmState, this.Location.X, this.Location.Y, this.Width, this.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
+            this.frmState.InsertFrmState(frmState, this.RestoreBounds.X, this.RestoreBounds.Y, this.RestoreBounds.Width, this.RestoreBounds.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
 
 
         }
@@ -940,6 +942,7 @@ namespace BuildDevelop
                     {
                         if (MessageBox.Show("删除不可恢复,确定删除吗？", "系统提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
+                            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
                             plLeft.Controls.Clear();
                             if (tvTop.SelectedNode.Tag.ToString() != "0")
                             {
@@ -966,6 +969,7 @@ namespace BuildDevelop
 
         private Form LoadFrm(string style, string nodeId)
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
 
             Form form = null;

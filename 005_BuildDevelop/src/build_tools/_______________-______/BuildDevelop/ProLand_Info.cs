@@ -87,7 +87,7 @@ namespace BuildDevelop
                 if (MessageBox.Show("删除不可恢复,确定删除吗？", "系统提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     landInfo.DelData(dgvLand_Info.Rows[e.RowIndex].Cells["IDD"].Value.ToString());
-                    dtData.Rows.Remove(dtData.Rows[e.RowIndex]);
+                    dtData.Rows.Remove(((DataRowView)dgvLand_Info.Rows[e.RowIndex].DataBoundItem).Row);
                 }
             }
         }

@@ -317,6 +317,7 @@ namespace BuildDevelop
         /// </summary>
         private void InitBuildInfo()
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             string tmp = "";
 
@@ -788,13 +789,14 @@ namespace BuildDevelop
         {
             SysTableClass sys = new SysTableClass();
             DataTable ctndt = sys.Get_sysCtn_Paramter();
-            string ctn_Code = "";
+            string ctn_Code = "0";
             if (ctndt.Rows.Count > 0)
             {
                 ctn_Code = ctndt.Rows[0]["Ctn_Code"].ToString();
             }
             SelectCity frm = new SelectCity(this, 4, int.Parse(ctn_Code), 0);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void InsertfrmState()
@@ -813,7 +815,7 @@ namespace BuildDevelop
                     break;
 
             }
-            frmState.InsertFrmState(state, this.Location.X, this.Location.Y, this.Width, this.Height, this.spcTop.SplitterDistance, this.spcLeft.SplitterDistance);
+            frmState.InsertFrmState(state, this.RestoreBounds.X, this.RestoreBounds.Y, this.RestoreBounds.Width, this.RestoreBounds.Height, this.spcTop.SplitterDistance, this.spcLeft.SplitterDistance);
         }
         /// <summary>
         /// 增加项目
@@ -843,6 +845,7 @@ namespace BuildDevelop
                 if (MessageBox.Show("删除不可恢复,确定删除吗？", "系统提示", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
 
+                    while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
                     plLeft.Controls.Clear();
 
                     if (tvTop.SelectedNode.Tag.ToString() != "0")
@@ -866,12 +869,13 @@ namespace BuildDevelop
 
         private Form LoadFrm(string style, string nodeId)
         {
+            while (plLeft.Controls.Count > 0) plLeft.Controls[0].Dispose();
             plLeft.Controls.Clear();
             Form frm = null;
             switch (style)
             {
                 case "LandRegistration":          //土地登记申请
-                    frm = new LandRegistration(nodeId, tvTop.SelectedNode.Parent.Tag.ToString());
+                    frm = new LandRegistration(nodeId, pro_info.GetDataByPro_Id(nodeId).Rows[0]["Business_Type"].ToString());
                     break;
                 case "OtherFiles":               //其它报件材料
                     frm = new OtherFiles(nodeId, type);

@@ -58,6 +58,8 @@ namespace BuildDevelop
             try
             {
                 dgvAdjuest.AutoGenerateColumns = false; //防止自动生成列
+                margNum.Clear();
+                dgvAdjuest.MergeColumnNames.Clear();
                 for (int i = 0; i < dgvAdjuest.Columns.Count; i++)
                 {
                     dgvAdjuest.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;    //禁止DataGridView排序
