@@ -897,7 +897,8 @@ namespace BuildDevelop
                     FormState = 1;
                     break;
             }
-            frmState.InsertFrmState(FormState, this.RestoreBounds.X, this.RestoreBounds.Y, this.RestoreBounds.Width, this.RestoreBounds.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
+            Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds; //最小化时存正常状态的位置与大小
+            frmState.InsertFrmState(FormState, bounds.X, bounds.Y, bounds.Width, bounds.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
         }
         #endregion
 

@@ -913,8 +913,9 @@ namespace BuildDevelop
                     t = 1;
                     break;
             }
-            frmState.InsertFrmState(t, this.RestoreBounds.X, this.RestoreBounds.Y,
-                this.RestoreBounds.Width, this.RestoreBounds.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
+            Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds; //最小化时存正常状态的位置与大小
+            frmState.InsertFrmState(t, bounds.X, bounds.Y,
+                bounds.Width, bounds.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
         }
 
         /// <summary>

@@ -827,7 +827,8 @@ namespace BuildDevelop
                 default:
                     break;
             }
-            frmState.InsertFrmState(State, this.RestoreBounds.X, this.RestoreBounds.Y, this.RestoreBounds.Width, this.RestoreBounds.Height, this.spcTop.SplitterDistance, this.spcLeft.SplitterDistance);
+            System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds; //最小化时存正常状态的位置与大小
+            frmState.InsertFrmState(State, bounds.X, bounds.Y, bounds.Width, bounds.Height, this.spcTop.SplitterDistance, this.spcLeft.SplitterDistance);
         }
         #endregion
 

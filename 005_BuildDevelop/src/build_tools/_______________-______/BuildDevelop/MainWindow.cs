@@ -910,7 +910,8 @@ namespace BuildDevelop
 
             }
 
-            this.frmState.InsertFrmState(frmState, this.RestoreBounds.X, this.RestoreBounds.Y, this.RestoreBounds.Width, this.RestoreBounds.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
+            System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds; //最小化时存正常状态的位置与大小
+            this.frmState.InsertFrmState(frmState, bounds.X, bounds.Y, bounds.Width, bounds.Height, spcTop.SplitterDistance, spcLeft.SplitterDistance);
 
 
         }

@@ -815,7 +815,8 @@ namespace BuildDevelop
                     break;
 
             }
-            frmState.InsertFrmState(state, this.RestoreBounds.X, this.RestoreBounds.Y, this.RestoreBounds.Width, this.RestoreBounds.Height, this.spcTop.SplitterDistance, this.spcLeft.SplitterDistance);
+            Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds; //最小化时存正常状态的位置与大小
+            frmState.InsertFrmState(state, bounds.X, bounds.Y, bounds.Width, bounds.Height, this.spcTop.SplitterDistance, this.spcLeft.SplitterDistance);
         }
         /// <summary>
         /// 增加项目
