@@ -61,7 +61,7 @@ namespace LandReport.Tests
             string files = Path.Combine(Application.StartupPath, "File", proId);
             Directory.CreateDirectory(files);
             File.WriteAllText(Path.Combine(files, "材料.pdf"), "pdf");
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "张三's " + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
 
             var export = new BuildDevelop.ExportMDB(proId, "1001");

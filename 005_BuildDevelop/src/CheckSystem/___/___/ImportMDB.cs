@@ -227,7 +227,7 @@ namespace BuildDevelop
                 this.btnImportDb.Enabled = false;
                 this.btnExit.Enabled = false;
                 this.btnBrower.Enabled = false;
-                BuildLandBusiness.ImportMDB importMdb = new BuildLandBusiness.ImportMDB(tbDbPath.Text.Trim().Replace("'", "''"),typ);
+                BuildLandBusiness.ImportMDB importMdb = new BuildLandBusiness.ImportMDB(tbDbPath.Text.Trim(),typ);
                 importMdb.ImportProgress += new ImportProgressDelegate(importMdb_ImportProgress);
                 importMdb.ImportMdbFun();
                 this.Close();
