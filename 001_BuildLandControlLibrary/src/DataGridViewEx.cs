@@ -331,7 +331,7 @@ namespace BuildLandControlLibrary
             string name = tb.Name;
             string[] str = name.Split('c');
             y = Convert.ToInt32(str[0].Substring(1));
-            x = Convert.ToInt32(str[1].ToString());
+            x = Convert.ToInt32(str[1]);
         }
 
         private void tb_KeyUp(object sender, KeyEventArgs e)
@@ -346,7 +346,7 @@ namespace BuildLandControlLibrary
             string name = tb.Name;
             string[] str = name.Split('c');
             string t = str[0].Substring(1);
-            int c = Convert.ToInt32(str[1].ToString());
+            int c = Convert.ToInt32(str[1]);
             if (textValue == tb.Text)
                 return;
             if (textValue != tb.Text && c != 1)
