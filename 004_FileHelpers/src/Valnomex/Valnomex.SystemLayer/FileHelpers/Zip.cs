@@ -10,15 +10,7 @@ namespace Valnomex.SystemLayer
     {
         #region Events
 
-        private ZipProgressDelegate EProgress;
-
-        public event ZipProgressDelegate ZipProgress
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { EProgress += value; }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { EProgress -= value; }
-        }
+        public event ZipProgressDelegate ZipProgress;
 
         #endregion
 
@@ -70,7 +62,7 @@ namespace Valnomex.SystemLayer
             ZipFile(zipStream, FileToZip, zipFile.Name);
             zipStream.Finish();
             zipStream.Close();
-            EProgress?.Invoke(1, 1, 1, 1, "");
+            ZipProgress?.Invoke(1, 1, 1, 1, "");
             FileCount = 0;
             FileIndex = 0;
         }
@@ -87,7 +79,7 @@ namespace Valnomex.SystemLayer
             ZipDirectory(zipStream, sourceFolder, dir.Name);
             zipStream.Finish();
             zipStream.Close();
-            EProgress?.Invoke(1, 1, 1, 1, "");
+            ZipProgress?.Invoke(1, 1, 1, 1, "");
             FileCount = 0;
             FileIndex = 0;
         }
@@ -143,7 +135,7 @@ namespace Valnomex.SystemLayer
                     int sizeTemp = input.Read(data, 0, data.Length);
                     s.Write(data, 0, sizeTemp);
                     size += sizeTemp;
-                    EProgress?.Invoke(size, (long)input.Length, FileIndex, FileCount, file);
+                    ZipProgress?.Invoke(size, (long)input.Length, FileIndex, FileCount, file);
                 }
             }
             catch (Exception ex)
@@ -218,7 +210,7 @@ namespace Valnomex.SystemLayer
                                     Int64 finishValue = Math.Abs(entry.Size);
                                     if (finishValue == 1)
                                         finishValue = finish;
-                                    EProgress?.Invoke(finish, finishValue, FileIndex, FileCount, fileName);
+                                    ZipProgress?.Invoke(finish, finishValue, FileIndex, FileCount, fileName);
                                 }
                                 else
                                 {
@@ -237,7 +229,7 @@ namespace Valnomex.SystemLayer
                 }
             }
             fileStream.Close();
-            EProgress?.Invoke(1, 1, 1, 1, "");
+            ZipProgress?.Invoke(1, 1, 1, 1, "");
             FileCount = 0;
             FileIndex = 0;
         }
