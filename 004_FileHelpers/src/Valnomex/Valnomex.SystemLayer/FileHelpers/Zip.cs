@@ -55,7 +55,7 @@ namespace Valnomex.SystemLayer
                 throw new FileNotFoundException("The specified file " + FileToZip + " could not be found. Zipping aborderd");
             }
 
-            FileInfo zipFile = new System.IO.FileInfo(FileToZip);
+            FileInfo zipFile = new FileInfo(FileToZip);
 
             ZipOutputStream zipStream = new ZipOutputStream(File.Create(ZipedFile));
             FileCount = 1;
@@ -71,10 +71,10 @@ namespace Valnomex.SystemLayer
         {
             GetDirCount(sourceFolder);
 
-            System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(sourceFolder);
+            DirectoryInfo dir = new DirectoryInfo(sourceFolder);
 
             ZipOutputStream zipStream = new ZipOutputStream(File.Create(destFile));
-            zipStream.SetLevel((int)compressionLevel);
+            zipStream.SetLevel(compressionLevel);
 
             ZipDirectory(zipStream, sourceFolder, dir.Name);
             zipStream.Finish();
@@ -114,9 +114,7 @@ namespace Valnomex.SystemLayer
 
         private void ZipFile(ZipOutputStream s, string file, string zipDir)
         {
-            FileStream input = null;
-
-            input = new FileStream(file, FileMode.Open, FileAccess.Read);
+            FileStream input = new FileStream(file, FileMode.Open, FileAccess.Read);
 
             try
             {
@@ -135,7 +133,7 @@ namespace Valnomex.SystemLayer
                     int sizeTemp = input.Read(data, 0, data.Length);
                     s.Write(data, 0, sizeTemp);
                     size += sizeTemp;
-                    ZipProgress?.Invoke(size, (long)input.Length, FileIndex, FileCount, file);
+                    ZipProgress?.Invoke(size, input.Length, FileIndex, FileCount, file);
                 }
             }
             catch (Exception ex)
