@@ -101,7 +101,7 @@ namespace UpdataBuildDevelop
                 stream = assembly.GetManifestResourceStream("UpdataBuildDevelop.DLL.BuildDevelop.exe");
                 if (stream != null)
                 {
-                    fs = System.IO.File.Open(_installPath + "BuildDevelop.exe", System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                    fs = File.Open(_installPath + "BuildDevelop.exe", FileMode.Create, FileAccess.ReadWrite);
                     byte[] bytearr = new byte[1024];
                     int len = 0;
                     while ((len = stream.Read(bytearr, 0, 1024)) > 0)
