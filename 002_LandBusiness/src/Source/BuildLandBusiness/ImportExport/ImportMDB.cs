@@ -11,17 +11,12 @@ namespace BuildLandBusiness
     public class ImportMDB
     {
         #region 字段
-        private ImportProgressDelegate   importProgress;
         private string importMdb;
         private string zipFilePath;
         #endregion
 
         #region 事件
-        public event ImportProgressDelegate ImportProgress
-        {
-            add { importProgress += value; }
-            remove { importProgress -= value; }
-        }
+        public event ImportProgressDelegate ImportProgress;
         #endregion
         SysTableClass sysTableClass = new SysTableClass();
         Pro_Info_Services pro_Info = new Pro_Info_Services();
@@ -187,7 +182,7 @@ namespace BuildLandBusiness
                     }
                 }
 
-                importProgress(1, 1, 1, 1, "");
+                ImportProgress(1, 1, 1, 1, "");
                 tran.Close(true);
                 MessageBox.Show("数据导入成功","系统提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
             }
@@ -251,7 +246,7 @@ namespace BuildLandBusiness
 
         private void zip_ZipProgress(long progress, long count, int fileProgress, int fileCount, string currFile)
         {
-            importProgress(progress, count, fileProgress, fileCount, "正在解压数据...");
+            ImportProgress(progress, count, fileProgress, fileCount, "正在解压数据...");
 
         }
 
