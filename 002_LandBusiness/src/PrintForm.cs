@@ -195,7 +195,7 @@ namespace BuildLandBusiness
 							int rowTotalHeight = 0;         
 							for(int i=0; i < dgv.Columns.Count; i ++)
 							{
-								if(dgv.Columns[i].Visible == true)
+								if(dgv.Columns[i].Visible)
 								columnTotalWidth += dgv.Columns[i].Width;
 							}
 							for(int j=0; j < dgv.Rows.Count; j++)
@@ -213,7 +213,7 @@ namespace BuildLandBusiness
 							int isWrite = 0;
 							for(int i=0; i<dgv.Columns.Count; i++)
 							{
-								if(dgv.Columns[i].Visible == true)
+								if(dgv.Columns[i].Visible)
 								{
 								rectangF = new RectangleF(headerWidth,LocationY,dgv.Columns[i].Width,headerHeight);
 								g.DrawString(dgv.Columns[i].HeaderText,font,new System.Drawing.SolidBrush(System.Drawing.Color.Black),rectangF,new System.Drawing.StringFormat(System.Drawing.StringFormatFlags.DisplayFormatControl));
@@ -234,7 +234,7 @@ namespace BuildLandBusiness
 								itemWidth += dgv.Rows[j].Height;
 								for(int i=0; i<dgv.Columns.Count; i++)
 								{
-									if(dgv.Columns[i].Visible == true)
+									if(dgv.Columns[i].Visible)
 									{
 									rectangF = new RectangleF(headerWidth,itemWidth,dgv.Columns[i].Width,dgv.Rows[j].Height);
 									g.DrawString(Convert.ToString(dgv.Rows[j].Cells[i].Value),font,new System.Drawing.SolidBrush(System.Drawing.Color.Black),rectangF,new System.Drawing.StringFormat(System.Drawing.StringFormatFlags.DisplayFormatControl));
@@ -247,7 +247,7 @@ namespace BuildLandBusiness
 							//画竖线
 							for(int i=0; i<dgv.Columns.Count; i++)
 							{
-								if(dgv.Columns[i].Visible == true)
+								if(dgv.Columns[i].Visible)
 								{
 								if(sumWidth == 0)
 								{

@@ -32,7 +32,7 @@ namespace BuildLandBusiness
                         {
                             if (str == "[属性描述]") tabID = true;
                             else if (str == "[地块坐标]") tabID = false;
-                            if (tabID == true)
+                            if (tabID)
                             {
                                 if (columns.Count == 0)
                                 {
@@ -63,7 +63,7 @@ namespace BuildLandBusiness
                         while ((str = sr.ReadLine()) != null)
                         {
                             if (str == "[地块坐标]") tabID = true;
-                            if (tabID == true)
+                            if (tabID)
                             {
                                 if (columns.Count == 0)//过滤标题行
                                     columns.Add(sr.ReadLine());

@@ -37,7 +37,7 @@ namespace BuildLandBusiness
         {
             DataView dv = nodeDt.Copy().DefaultView;
             dv.RowFilter = "PARENT_CODE = " + nodeId.ToString();
-            return dv.Count == 0 ? false : true;
+            return dv.Count != 0;
         }
 
         #region 得到指定ID的子节点
