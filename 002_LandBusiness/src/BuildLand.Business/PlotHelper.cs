@@ -126,7 +126,7 @@ namespace BuildLandBusiness
 
                 //地块文档属性
                 strSql = "insert into UT_LAND_MR_PLOTSPE ([ID],[PROJID],[TX_COMPUTATION_UNIT],[TX_PRECISION],[TX_PROJECTION_TYPE],[TX_HOW_MANY_ANGLE],[TX_TERRAIN_NO],[TX_COORD_SYS]) "
-                    + " values ('" + Id + "','" + SysParams.EscapeSql(proId) + "','" + SysParams.EscapeSql(dt[3]) + "','" + SysParams.EscapeSql(dt[5].ToString()) + "','"
+                    + " values ('" + Id + "','" + SysParams.EscapeSql(proId) + "','" + SysParams.EscapeSql(dt[3]) + "','" + SysParams.EscapeSql(dt[5]) + "','"
                     + SysParams.EscapeSql(dt[2]) + "','" + SysParams.EscapeSql(dt[1]) + "'," + SqlNumber(dt[4])
                     + ",'" + SysParams.EscapeSql(dt[0]) + "')";
                 tran.RunSql(strSql);
@@ -194,7 +194,7 @@ namespace BuildLandBusiness
             catch (Exception e)
             {
                 tran.Close(false);
-                return e.Message.ToString();
+                return e.Message;
             }
             
         }
@@ -252,7 +252,7 @@ namespace BuildLandBusiness
                 column = ChangeStr(column);
                 string Id = Guid.NewGuid().ToString();
                 strSql = "insert into UT_LAND_MR_PLOTSPE ([ID],[PROJID],[TX_COMPUTATION_UNIT],[TX_PRECISION],[TX_PROJECTION_TYPE],[TX_HOW_MANY_ANGLE],[TX_TERRAIN_NO],[TX_COORD_SYS]) "
-                    + " values ('" + Id + "','" + SysParams.EscapeSql(proId) + "','" + SysParams.EscapeSql(column[6]) + "','" + SysParams.EscapeSql(column[8].ToString()) + "','" + SysParams.EscapeSql(column[5]) + "','" + SysParams.EscapeSql(column[4]) + "'," + SqlNumber(column[7])
+                    + " values ('" + Id + "','" + SysParams.EscapeSql(proId) + "','" + SysParams.EscapeSql(column[6]) + "','" + SysParams.EscapeSql(column[8]) + "','" + SysParams.EscapeSql(column[5]) + "','" + SysParams.EscapeSql(column[4]) + "'," + SqlNumber(column[7])
                     + ",'" + SysParams.EscapeSql(column[3]) + "')";
                 tran.RunSql(strSql);
 
@@ -321,7 +321,7 @@ namespace BuildLandBusiness
             catch (Exception e)
             {
                 tran.Close(false);
-                return e.Message.ToString();
+                return e.Message;
             }
         }
         #endregion
@@ -373,7 +373,7 @@ namespace BuildLandBusiness
                         columns.Add(dt.Rows[1][3].ToString());
                         columns.Add(dt.Rows[1][5].ToString());
                         columns.Add(dt.Rows[1][7].ToString());
-                        string ss = dt.Rows[1][9].ToString().ToString();
+                        string ss = dt.Rows[1][9].ToString();
                         string[] secondpar = ss.Split('|');
                         for (int i = 0; i < secondpar.Length; i++)
                         {

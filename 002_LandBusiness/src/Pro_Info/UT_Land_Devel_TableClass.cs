@@ -71,7 +71,7 @@ namespace BuildLandBusiness
         {
             try
             {
-                string ctnCodr = proId.ToString().Substring(0, 5);
+                string ctnCodr = proId.Substring(0, 5);
 
                 return ctnCodr;
             }
@@ -186,27 +186,27 @@ namespace BuildLandBusiness
             try
             {
                 string strSql = "UPDATE Pro_Info SET Pro_Name='" + name + "' where ID='" + key + "'";
-                if (type.Trim().ToString() == "06")
+                if (type.Trim() == "06")
                 {
                     updateSql1 = "UPDATE UT_LAND_DEVEL SET Pro_Name='" + name + "' where Pro_Id='" + key + "'";
                 }
-                else if (type.Trim().ToString() == "08")
+                else if (type.Trim() == "08")
                 {
                     updateSql1 = "UPDATE UT_LAND_APPLICATION SET AppName='" + name + "' where Pro_Id='" + key + "'";
                 }
-                else if (type.Trim().ToString() == "09")
+                else if (type.Trim() == "09")
                 {
                     updateSql1 = "UPDATE UT_LAND_MR SET Pro_Name='" + name + "' where Pro_Id='" + key + "'";
                 }
-                else if (type.Trim().ToString() == "10")
+                else if (type.Trim() == "10")
                 {
                     updateSql1 = "UPDATE UT_LAND_PRP SET Pro_Name='" + name + "' where Pro_Id='" + key + "'";
                 }
-                else if (type.Trim().ToString() == "11")
+                else if (type.Trim() == "11")
                 {
                     updateSql1 = "UPDATE UT_GEOLOGIC_HD SET Pro_Name='" + name + "' where Pro_Id='" + key + "'";
                 }
-                else if (type.Trim().ToString() == "23")
+                else if (type.Trim() == "23")
                 {
                     updateSql1 = "UPDATE UT_Mineral SET report_name='" + name + "' where Pro_Id='" + key + "'";
                 }

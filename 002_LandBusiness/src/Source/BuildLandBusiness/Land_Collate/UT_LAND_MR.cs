@@ -209,7 +209,7 @@ namespace BuildLandBusiness
                         string[] ends = ckend[j].Split(new char[] { '|' });
                         rowid++;
                         string id2 = System.Guid.NewGuid().ToString();
-                        strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id2 + "','" + SqlText(projId) + "'," + rowid + ",'*'," + SqlNumber(ends[0].ToString()) + "," + SqlNumber(ends[1].ToString()) + ",'" + SqlText(ends[2].ToString()) + "','" + SqlText(ends[3].ToString()) + "')";
+                        strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id2 + "','" + SqlText(projId) + "'," + rowid + ",'*'," + SqlNumber(ends[0]) + "," + SqlNumber(ends[1]) + ",'" + SqlText(ends[2]) + "','" + SqlText(ends[3]) + "')";
                         trans.RunSql(strSql);
                     }
                     trans.Close(true);
@@ -232,16 +232,16 @@ namespace BuildLandBusiness
                     for (int i = 0; i < stringCoord.Length; i++)
                     {
                         string id = System.Guid.NewGuid().ToString();
-                        string rowStr = stringCoord[i].ToString();
+                        string rowStr = stringCoord[i];
                         string[] rowString = rowStr.Split(new Char[] { ',' });
                         if (rowString[0] != "标高")
                         {
-                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + (i + 1) + ",'" + SqlText(rowString[0].ToString().Trim()) + "'," + SqlNumber(rowString[1].ToString().Trim()) + "," + SqlNumber(rowString[2].ToString().Trim()) + ",'','')";
+                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + (i + 1) + ",'" + SqlText(rowString[0].Trim()) + "'," + SqlNumber(rowString[1].Trim()) + "," + SqlNumber(rowString[2].Trim()) + ",'','')";
                             trans.RunSql(strSql);
                         }
                         else
                         {
-                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + (i + 1) + ",'*'," + SqlNumber(rowString[1].ToString().Trim()) + "," + SqlNumber(rowString[2].ToString().Trim()) + ",'" + SqlText(rowString[3].ToString().Trim()) + "','" + SqlText(rowString[4].ToString().Trim()) + "')";
+                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + (i + 1) + ",'*'," + SqlNumber(rowString[1].Trim()) + "," + SqlNumber(rowString[2].Trim()) + ",'" + SqlText(rowString[3].Trim()) + "','" + SqlText(rowString[4].Trim()) + "')";
                             trans.RunSql(strSql);
                         }
                     }
@@ -302,7 +302,7 @@ namespace BuildLandBusiness
                             else
                                 n2 = str2[0] + "." + str2[1].PadRight(7, '0');
 
-                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + rowid + ",'" + rowidpnt + "','" + n1.ToString() + "','" + n2.ToString() + "','','')";
+                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + rowid + ",'" + rowidpnt + "','" + n1 + "','" + n2 + "','','')";
                             trans.RunSql(strSql);
                         }
                         string[] ends = ckend[j].Split(new char[] { '|' });
@@ -311,7 +311,7 @@ namespace BuildLandBusiness
                         for (int m = 0; m < ends.Length; m++)
                         {
                             id2 = System.Guid.NewGuid().ToString();
-                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id2 + "','" + SqlText(projId) + "'," + rowid + ",'*'," + SqlNumber(ends[m].ToString()) + ",0,'','')";
+                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id2 + "','" + SqlText(projId) + "'," + rowid + ",'*'," + SqlNumber(ends[m]) + ",0,'','')";
                             trans.RunSql(strSql);
                         }
                     }
@@ -336,16 +336,16 @@ namespace BuildLandBusiness
                     for (int i = 0; i < stringCoord.Length; i++)
                     {
                         string id = System.Guid.NewGuid().ToString();
-                        string rowStr = stringCoord[i].ToString();
+                        string rowStr = stringCoord[i];
                         string[] rowString = rowStr.Split(new Char[] { ',' });
                         if (rowString[0] != "标高")
                         {
-                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + (i + 1) + ",'" + SqlText(rowString[0].ToString().Trim()) + "'," + SqlNumber(rowString[1].ToString().Trim()) + "," + SqlNumber(rowString[2].ToString().Trim()) + ",'','')";
+                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + (i + 1) + ",'" + SqlText(rowString[0].Trim()) + "'," + SqlNumber(rowString[1].Trim()) + "," + SqlNumber(rowString[2].Trim()) + ",'','')";
                             trans.RunSql(strSql);
                         }
                         else
                         {
-                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + (i + 1) + ",'*'," + SqlNumber(rowString[1].ToString().Trim()) + "," + SqlNumber(rowString[2].ToString().Trim()) + ",'" + SqlText(rowString[3].ToString().Trim()) + "','" + SqlText(rowString[4].ToString().Trim()) + "')";
+                            strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + (i + 1) + ",'*'," + SqlNumber(rowString[1].Trim()) + "," + SqlNumber(rowString[2].Trim()) + ",'" + SqlText(rowString[3].Trim()) + "','" + SqlText(rowString[4].Trim()) + "')";
                             trans.RunSql(strSql);
                         }
                     }
