@@ -31,7 +31,7 @@ namespace BuildLandBusiness
         /// </summary>
         public string InsertData(string Pro_Name, string type, IDataAccess tran)
         {
-            string id = System.Guid.NewGuid().ToString();
+            string id = Guid.NewGuid().ToString();
             string strSql = "insert into Pro_Info(ID,Pro_Name,Business_Type) values ('"
                 + id + "','"
                 + SqlText.Escape(Pro_Name) + "','"

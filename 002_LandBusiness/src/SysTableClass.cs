@@ -132,7 +132,7 @@ namespace BuildLandBusiness
             int tabSpaceLen = 0, checkLen = 0, maxLen = 0;  //初始化
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                System.Data.DataRow dtRow = dt.Rows[i];
+                DataRow dtRow = dt.Rows[i];
                 if ((dtRow["Sort_Order"].ToString().Length > checkLen) ||
                     (dtRow["Sort_Order"].ToString().Length < checkLen))
                 {

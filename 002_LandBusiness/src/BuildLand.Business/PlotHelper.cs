@@ -23,7 +23,7 @@ namespace BuildLandBusiness
             StreamReader sr = null;
             if (File.Exists(filePath))
             {
-                using (sr = new StreamReader(filePath, System.Text.Encoding.Default))
+                using (sr = new StreamReader(filePath, Encoding.Default))
                 switch (type)
                 {
                     case 1:
@@ -132,7 +132,7 @@ namespace BuildLandBusiness
                 tran.RunSql(strSql);
 
                 //读取TXT2地块
-                string importPath = System.IO.Path.GetTempPath() + "TempImport.txt";
+                string importPath = Path.GetTempPath() + "TempImport.txt";
                 StreamWriter sw = null;
 
                 //TXT2
@@ -342,7 +342,7 @@ namespace BuildLandBusiness
                 OleDbDataAdapter myCommand = null;
                 DataSet myDataSet = new DataSet();
                 myConn.Open();
-                System.Data.DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+                DataTable schemaTable = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
                 string tableName = schemaTable.Rows[0][2].ToString().Trim();
                 strCom = "select * from [" + tableName + "]";
                 myCommand = new OleDbDataAdapter(strCom, strCon);

@@ -47,7 +47,7 @@ namespace BuildLandBusiness.Land_Collate
 
         public void InsertData(string pro_id, string Graph_No, IDataAccess tran)
         {
-            string Id = System.Guid.NewGuid().ToString();
+            string Id = Guid.NewGuid().ToString();
             strsql = "insert into UT_MAPSHEET (ID,Pro_Id,Graph_No) VALUES('"
             + Id + "','"
             + SqlText.Escape(pro_id) + "','"

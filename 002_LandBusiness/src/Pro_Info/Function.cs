@@ -69,7 +69,7 @@ namespace BuildLandBusiness
                 }
                 return sBuilder.ToString();
             }
-            catch (System.Exception er)
+            catch (Exception er)
             {
                 throw er;
             }

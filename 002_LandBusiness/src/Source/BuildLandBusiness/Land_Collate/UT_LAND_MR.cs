@@ -26,7 +26,7 @@ namespace BuildLandBusiness
 
         public void InsertData(string pro_ID, string Pro_Name, string CtnCode, IDataAccess tran)
         {
-            string strID = System.Guid.NewGuid().ToString();
+            string strID = Guid.NewGuid().ToString();
             strSql = "insert into UT_LAND_MR(ID,Pro_Id,Pro_Name,CtnCode) values('" + strID + "','" + SqlText(pro_ID) + "','"
                 + SqlText(Pro_Name) + "','" + SqlText(CtnCode) + "')";
 
@@ -93,11 +93,11 @@ namespace BuildLandBusiness
         /// <summary>
         /// 分析字符串坐标
         /// </summary>
-        public static System.Collections.ArrayList CKAnalyzedPoints(string s, ref string[] ckend)
+        public static ArrayList CKAnalyzedPoints(string s, ref string[] ckend)
         {
             if (string.IsNullOrEmpty(s))
-                return new System.Collections.ArrayList();
-            System.Collections.ArrayList ptsall = new System.Collections.ArrayList();
+                return new ArrayList();
+            ArrayList ptsall = new ArrayList();
             string[] sall = s.Split(new char[] { ',' });
             int n = int.Parse(sall[0]);
             ckend = new string[n];
@@ -109,7 +109,7 @@ namespace BuildLandBusiness
                     index++;
                 else
                     index = index + 2;
-                CalcBlock.PointDb[] pts = new PointDb[n1];
+                PointDb[] pts = new PointDb[n1];
                 for (int j = 0; j < n1; j++)
                 {
                     if (j == n1 - 1)
@@ -140,9 +140,9 @@ namespace BuildLandBusiness
         /// <summary>
         /// 分析字符串坐标
         /// </summary>
-        public static System.Collections.ArrayList TKAnalyzedPoints(string s, ref string[] ends)
+        public static ArrayList TKAnalyzedPoints(string s, ref string[] ends)
         {
-            System.Collections.ArrayList ptsall = new System.Collections.ArrayList();
+            ArrayList ptsall = new ArrayList();
             string[] sall = s.Split(new char[] { ',' });
             int n = int.Parse(sall[0]);
             int index = 1;
@@ -196,10 +196,10 @@ namespace BuildLandBusiness
                     int rowid = 0, rowidpnt = 0;
                     for (int j = 0; j < lstArr.Count; j++)
                     {
-                        CalcBlock.PointDb[] pts = (CalcBlock.PointDb[])lstArr[j];
+                        PointDb[] pts = (PointDb[])lstArr[j];
                         for (int i = 0; i < pts.Length; i++)
                         {
-                            string id = System.Guid.NewGuid().ToString();
+                            string id = Guid.NewGuid().ToString();
                             rowid++;
                             rowidpnt++;
                             strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id + "','" + SqlText(projId) + "'," + rowid + ",'" + rowidpnt + "'," + pts[i].X.ToString() + "," + pts[i].Y.ToString() + ",'','')";
@@ -208,7 +208,7 @@ namespace BuildLandBusiness
 
                         string[] ends = ckend[j].Split(new char[] { '|' });
                         rowid++;
-                        string id2 = System.Guid.NewGuid().ToString();
+                        string id2 = Guid.NewGuid().ToString();
                         strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id2 + "','" + SqlText(projId) + "'," + rowid + ",'*'," + SqlNumber(ends[0]) + "," + SqlNumber(ends[1]) + ",'" + SqlText(ends[2]) + "','" + SqlText(ends[3]) + "')";
                         trans.RunSql(strSql);
                     }
@@ -231,7 +231,7 @@ namespace BuildLandBusiness
 
                     for (int i = 0; i < stringCoord.Length; i++)
                     {
-                        string id = System.Guid.NewGuid().ToString();
+                        string id = Guid.NewGuid().ToString();
                         string rowStr = stringCoord[i];
                         string[] rowString = rowStr.Split(new Char[] { ',' });
                         if (rowString[0] != "标高")
@@ -277,10 +277,10 @@ namespace BuildLandBusiness
                     int rowid = 0, rowidpnt = 0;
                     for (int j = 0; j < lstArr.Count; j++)
                     {
-                        CalcBlock.PointDb[] pts = (CalcBlock.PointDb[])lstArr[j];
+                        PointDb[] pts = (PointDb[])lstArr[j];
                         for (int i = 0; i < pts.Length; i++)
                         {
-                            string id = System.Guid.NewGuid().ToString();
+                            string id = Guid.NewGuid().ToString();
                             rowid++;
                             rowidpnt++;
                             string n1 = pts[i].X.ToString();
@@ -310,7 +310,7 @@ namespace BuildLandBusiness
                         string id2 = "";
                         for (int m = 0; m < ends.Length; m++)
                         {
-                            id2 = System.Guid.NewGuid().ToString();
+                            id2 = Guid.NewGuid().ToString();
                             strSql = "insert into UT_LAND_MR_PNT(Id,Pro_Id,RowId,PNT_NO,X_COORD,Y_COORD,KT_TYPE,KT_KIND) values('" + id2 + "','" + SqlText(projId) + "'," + rowid + ",'*'," + SqlNumber(ends[m]) + ",0,'','')";
                             trans.RunSql(strSql);
                         }
@@ -335,7 +335,7 @@ namespace BuildLandBusiness
 
                     for (int i = 0; i < stringCoord.Length; i++)
                     {
-                        string id = System.Guid.NewGuid().ToString();
+                        string id = Guid.NewGuid().ToString();
                         string rowStr = stringCoord[i];
                         string[] rowString = rowStr.Split(new Char[] { ',' });
                         if (rowString[0] != "标高")
@@ -401,7 +401,7 @@ namespace BuildLandBusiness
             if (System.IO.File.Exists(filePath))
             {
 
-                using (objReader = new System.IO.StreamReader(filePath, System.Text.Encoding.Default))
+                using (objReader = new System.IO.StreamReader(filePath, Encoding.Default))
                 while ((tempStr = objReader.ReadLine()) != null)
                 {
                     if (tempStr.Contains("矿区范围拐点坐标与标高的总行数")) zbbj = true;

@@ -36,7 +36,7 @@ namespace BuildLandBusiness.Land_Collate
         /// </summary>
         public void InsertData(string pro_id,string Plot_No ,IDataAccess tran)
         {
-            string strID = System.Guid.NewGuid().ToString();
+            string strID = Guid.NewGuid().ToString();
             strsql = "insert into UT_PLOT (ID,Pro_Id,Plot_No) VALUES('" + strID + "','" + SqlText(pro_id)  +"','" + SqlText(Plot_No) +"')";
             tran.RunSql(strsql);
         }
