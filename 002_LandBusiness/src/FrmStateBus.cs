@@ -39,8 +39,7 @@ namespace BuildLandBusiness
         public DataTable LoadFrmState()
         {
             
-            DataTable dt = sysTableClass.Get_sysParameters(false);
-            return dt;
+            return sysTableClass.Get_sysParameters(false);
         }
     }
 }

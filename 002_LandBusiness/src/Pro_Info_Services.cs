@@ -12,8 +12,7 @@ namespace BuildLandBusiness
         public DataTable GetData(string type)
         {
             string strSql = "select * from Pro_Info where Business_Type='" + SqlText.Escape(type) + "'";
-            DataTable sysDt = CurrencyFunction.GetCurrentDataSql(strSql);
-            return sysDt;
+            return CurrencyFunction.GetCurrentDataSql(strSql);
         }
 
         /// <summary>
@@ -22,8 +21,7 @@ namespace BuildLandBusiness
         public DataTable GetDataByPro_Id(string pro_Id)
         {
             string strSql = "select * from Pro_Info where ID='" + SqlText.Escape(pro_Id) + "'";
-            DataTable sysDt = CurrencyFunction.GetCurrentDataSql(strSql);
-            return sysDt;
+            return CurrencyFunction.GetCurrentDataSql(strSql);
         }
 
         /// <summary>

@@ -326,16 +326,14 @@ namespace BuildLandBusiness
                     }
                 }
             }
-            DataTable tmpDt = CurrencyFunction.GetCurrentDataSql(sqlStr);
-            return tmpDt;
+            return CurrencyFunction.GetCurrentDataSql(sqlStr);
         }
 
         public DataTable GetRequireById(string task_type)
         {
             string sqlStr = "select File_No from sysFile_Dict where task_type='" + SqlText.Escape(task_type) +"'  and require=0";
             
-            DataTable tmpDt = CurrencyFunction.GetCurrentDataSql(sqlStr);
-            return tmpDt;
+            return CurrencyFunction.GetCurrentDataSql(sqlStr);
         }
 
         public DataTable GetRequire(string task_type, string[] filenos)
@@ -354,8 +352,7 @@ namespace BuildLandBusiness
                 }
             }
             
-            DataTable tmpDt = CurrencyFunction.GetCurrentDataSql(sqlStr);
-            return tmpDt;
+            return CurrencyFunction.GetCurrentDataSql(sqlStr);
         }
     }
 }

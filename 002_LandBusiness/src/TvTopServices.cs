@@ -11,8 +11,7 @@ namespace BuildLandBusiness
         public DataTable GetData(string typeId)
         {
             string strSql = "select * from SYS_DICTIONARY where ID_PARENT_CODE='" + SqlText.Escape(typeId) + "' order by ID_CHILD_CODE";
-            DataTable sysDt = CurrencyFunction.GetCurrentDataSql(strSql);
-            return sysDt;
+            return CurrencyFunction.GetCurrentDataSql(strSql);
         }
 
         /// <summary>
@@ -21,8 +20,7 @@ namespace BuildLandBusiness
         public DataTable GetDataBy(string ID_CHILD_CODE)
         {
             string strSql = "select * from SYS_DICTIONARY where ID_CHILD_CODE ='" + SqlText.Escape(ID_CHILD_CODE) + "'";
-            DataTable sysDt = CurrencyFunction.GetCurrentDataSql(strSql);
-            return sysDt;
+            return CurrencyFunction.GetCurrentDataSql(strSql);
         }
     }
 }

@@ -24,8 +24,7 @@ namespace BuildLandBusiness
                "left join sysFile_Dict as d " +
                " on " +
                " b.File_No =d.File_No where Pro_Id='" + SysParams.EscapeSql(projDataId) + "' order by b.File_No";
-            DataTable dt = CurrencyFunction.GetCurrentDataSql(strSql);
-            return dt;
+            return CurrencyFunction.GetCurrentDataSql(strSql);
         }
         /// <summary>
         /// 功能:根据现实文件的名字得到一个数据行
@@ -35,8 +34,7 @@ namespace BuildLandBusiness
         public DataTable GetDataByCurrFileName(string fileName)
         {
             string strSql = "select * from File_List where Current_File_Name='" + SysParams.EscapeSql(fileName) + "'";
-            DataTable dt = CurrencyFunction.GetCurrentDataSql(strSql);
-            return dt;
+            return CurrencyFunction.GetCurrentDataSql(strSql);
         }
         /// <summary>
         /// 向File_List表中插数据
@@ -128,16 +126,14 @@ namespace BuildLandBusiness
         {
             string strSql = "select Ctn_Code from UT_LAND_DEVEL where Pro_Id='" + SysParams.EscapeSql(proId) + "'";
             DataTable dt = CurrencyFunction.GetCurrentDataSql(strSql);
-            string Ctn_Code = dt.Rows.Count > 0 ? dt.Rows[0]["Ctn_Code"].ToString() : "";
-            return Ctn_Code;
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Ctn_Code"].ToString() : "";
         }
         #endregion
         //获取有文件类型的记录
         public DataTable GetDataByFile_NoAndPro_ID(string pro_Id,string File_No)
         { 
            string sql="select * from File_List where Pro_Id='"+SysParams.EscapeSql(pro_Id)+"' and File_No='"+SysParams.EscapeSql(File_No)+"'  order by File_No";
-           DataTable dt = CurrencyFunction.GetCurrentDataSql(sql);
-           return dt;
+           return CurrencyFunction.GetCurrentDataSql(sql);
 
         }
         /// <summary>
@@ -150,8 +146,7 @@ namespace BuildLandBusiness
         public DataTable GetDataByFile_Np(string pro_Id, string File_No,string sourseName)
         {
             string strSql = "select * from File_List where Pro_Id='" + SysParams.EscapeSql(pro_Id) + "' and Source_File_Name='" + SysParams.EscapeSql(sourseName) + "'";
-            DataTable dt = CurrencyFunction.GetCurrentDataSql(strSql);
-            return dt;
+            return CurrencyFunction.GetCurrentDataSql(strSql);
         }
 
        

@@ -13,8 +13,7 @@ namespace BuildLandBusiness
         public DataTable GetData()
         {
 
-            DataTable dt = CurrencyFunction.GetCurrentData("UT_LAND_DEVEL");
-            return dt;
+            return CurrencyFunction.GetCurrentData("UT_LAND_DEVEL");
         }
         /// <summary>
         /// 获得行政区划号
@@ -71,9 +70,7 @@ namespace BuildLandBusiness
         {
             try
             {
-                string ctnCodr = proId.Substring(0, 5);
-
-                return ctnCodr;
+                return proId.Substring(0, 5);
             }
             catch
             {
@@ -168,8 +165,7 @@ namespace BuildLandBusiness
             string Ctn_Code = dtCode.Rows[0][0].ToString();
             string sqlString = "SELECT CTN_NAME FROM sysCanton_Code WHERE CTN_CODE=" + Ctn_Code;
             DataTable dt = CurrencyFunction.GetCurrentDataSql(sqlString);
-            string CtnName = dt.Rows[0][0].ToString();
-            return CtnName;
+            return dt.Rows[0][0].ToString();
         }
         /// <summary>
         /// 重命名

@@ -105,8 +105,7 @@ namespace BuildLandBusiness
         {
             string sql = "select Ctn_Code from UT_LAND_APPLICATION where Pro_Id='" + (proId ?? "").Replace("'", "''") + "'";
             DataTable dt = CurrencyFunction.GetCurrentDataSql(sql);
-            string ctn_code = dt.Rows.Count > 0 ? dt.Rows[0]["Ctn_Code"].ToString() : "";
-            return ctn_code;
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Ctn_Code"].ToString() : "";
         }
 	}
 }

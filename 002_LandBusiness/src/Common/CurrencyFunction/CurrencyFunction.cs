@@ -292,8 +292,7 @@ namespace BuildLandBusiness
         public static string GetTableKeyID(string projectId, string districtCode, string tableName)
         {
             int recordCount = CurrencyFunction.GetTableRowsCount(tableName) + 1;
-            string keyId = projectId + "-" + districtCode + "-" + recordCount.ToString();
-            return keyId;
+            return projectId + "-" + districtCode + "-" + recordCount.ToString();
 
         }
         /// <summary>
