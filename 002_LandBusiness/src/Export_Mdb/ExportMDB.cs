@@ -108,7 +108,7 @@ namespace BuildLandBusiness
                     }
 
 
-                    DataTable sourceTable = CurrencyFunction.GetCurrentDataSql(sqlString); ;
+                    DataTable sourceTable = CurrencyFunction.GetCurrentDataSql(sqlString);
                     foreach (DataRow dr in sourceTable.Rows)
                     {
                         DataRow drSou = dtIns.NewRow();
