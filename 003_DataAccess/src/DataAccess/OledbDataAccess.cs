@@ -209,16 +209,13 @@ namespace Valnomex.DataAccess
         public IDataReader GetDataReader(string sql)
         {
             Open();
-            IDataReader dataReader;
             OleDbCommand cmd = new OleDbCommand(sql, con);
             cmd.CommandType = CommandType.Text;
 
             if (transaction != null && isTransaction)
                 cmd.Transaction = transaction;
 
-            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
-
-            return dataReader;
+            return cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
         }
 
         public void RunSql(string sql, out DataSet ds)

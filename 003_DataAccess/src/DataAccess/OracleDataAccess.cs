@@ -240,7 +240,6 @@ namespace Valnomex.DataAccess
         public IDataReader GetDataReader(string sql)
         {
             Open();
-            IDataReader dataReader;
 
             if (cmd != null && isTransaction)
             {
@@ -257,9 +256,7 @@ namespace Valnomex.DataAccess
             if (transaction != null && isTransaction)
                 cmd.Transaction = transaction;
 
-            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
-
-            return dataReader;
+            return cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
         }
         #endregion
 

@@ -261,16 +261,13 @@ namespace Valnomex.DataAccess
         public IDataReader GetDataReader(string sql)
         {
             Open();
-            IDataReader dataReader;
             SqlCommand cmd = new SqlCommand(sql, con);
             cmd.CommandType = CommandType.Text;
 
             if (transaction != null && isTransaction)
                 cmd.Transaction = transaction;
 
-            dataReader = cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
-
-            return dataReader;
+            return cmd.ExecuteReader(isTransaction ? CommandBehavior.Default : CommandBehavior.CloseConnection);
         }
 
         /// <summary>
