@@ -159,7 +159,7 @@ namespace Valnomex.DataAccess
         }
         #endregion
 
-        #region ExecuteSql(此三种方法先把SQL下必会逻辑写进来) 支持 insert、update、delete、select等sql语句
+        #region ExecuteSql 支持 insert、update、delete、select等sql语句
         public int RunSql(string sql)
         {
             Open();
