@@ -30,7 +30,7 @@ namespace Valnomex.DataAccess
         /// <returns></returns>
         public static IDataAccess GetInstance(bool transaction)
         {
-            return GetInstance(transaction, DatabaseType.Oracle);
+            return GetInstance(transaction, DefaultDbType);
         }
 
         /// <summary>
