@@ -73,7 +73,6 @@ namespace BuildDevelop
             lvFileList.AutoGenerateColumns = false;
             dgvFileDict.AutoGenerateColumns = false;
             DataTable dtblDevel = uT_Land_Devel_TableClass.GetDataByPro_Id(Id);
-            int iCount = dtblDevel.Rows.Count;
             if (dtblDevel.Rows.Count > 0)
             {
                 task_type = dtblDevel.Rows[0]["Business_Type"].ToString().Trim();
@@ -808,7 +807,7 @@ namespace BuildDevelop
 
             for (int i = 0; i < dgvFileDict.Rows.Count; i++)
             {
-                if (dgvFileDict.Rows[i].Selected == true)
+                if (dgvFileDict.Rows[i].Selected)
                 {
                     FileNo = dgvFileDict.SelectedRows[0].Cells["colFile_No"].Value.ToString();
 
