@@ -138,7 +138,7 @@ namespace BuildDevelop
                     {
                         FilesID = System.Guid.NewGuid().ToString();
                         FileInfo file = new FileInfo(names[i]);
-                        int size = int.Parse(file.Length.ToString());
+                        int size = Convert.ToInt32(file.Length);
                         filetype = file.Extension;//文件格式
                         string filename = file.Name;
                         Match matchLink = Regex.Match(filename, @"[\[\]{}!@#]");
