@@ -24,7 +24,7 @@ namespace BuildDevelop
 
 
         BL_File_List_TableClass bL_File_List_TableClass = new BL_File_List_TableClass();
-        Pro_Info_Services uT_Land_Devel_TableClass = new Pro_Info_Services();
+        Pro_Info_Services proInfoServices = new Pro_Info_Services();
         UT_LAND_APPLICATION_Services UT_LAND_APPLICATION = new UT_LAND_APPLICATION_Services();
         SysTableClass sysTableClass = new SysTableClass();
         private string SysfilePath = SysParams.strFileFolder;
@@ -72,7 +72,7 @@ namespace BuildDevelop
         {
             lvFileList.AutoGenerateColumns = false;
             dgvFileDict.AutoGenerateColumns = false;
-            DataTable dtblDevel = uT_Land_Devel_TableClass.GetDataByPro_Id(Id);
+            DataTable dtblDevel = proInfoServices.GetDataByPro_Id(Id);
             if (dtblDevel.Rows.Count > 0)
             {
                 task_type = dtblDevel.Rows[0]["Business_Type"].ToString().Trim();
