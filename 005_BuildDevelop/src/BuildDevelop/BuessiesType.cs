@@ -420,7 +420,7 @@ namespace BuildDevelop
                 {
                     if (taskType.Trim() == "06")
                     {
-                        this.BuessiesTypeSelect();
+                        this.BuessiesType06();
                     }
                     else if (taskType.Trim() == "08")
                     {
@@ -490,9 +490,9 @@ namespace BuildDevelop
 
         private void picNO1_Click(object sender, System.EventArgs e)
         {
-            this.BuessiesTypeSelect();
+            this.BuessiesType06();
         }
-        private void BuessiesTypeSelect()
+        private void BuessiesType06()
         {
             lblNO1.BackColor = Color.DimGray;
             picNO1.BackColor = Color.DimGray;
