@@ -142,7 +142,7 @@ namespace BuildDevelop
                     DataRow drTemp = tempdt.NewRow();
                     for (int j = 0; j < this.dgvLand_Neta.ColumnCount; j++)
                     {
-                        String ColumnName = this.dgvLand_Neta.Columns[j].Name.ToString();
+                        String ColumnName = this.dgvLand_Neta.Columns[j].Name;
                         if (ColumnName == "Pro_Id")
                         {
                             drTemp[ColumnName] = this.id;

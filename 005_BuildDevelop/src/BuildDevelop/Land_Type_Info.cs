@@ -367,7 +367,7 @@ namespace BuildDevelop
                     {
                         for (int i2 = 0; i2 < this.dgvLand_Type.Columns.Count; i2++)
                         {
-                            string name = this.dgvLand_Type.Columns[i2].Name.Trim().ToString();
+                            string name = this.dgvLand_Type.Columns[i2].Name.Trim();
                             if (name == "Pro_Id")
                             {
                                 dt.Rows[i][name] = PID;
@@ -391,7 +391,7 @@ namespace BuildDevelop
                         DataRow dr = dt.NewRow();
                         for (int i2 = 0; i2 < this.dgvLand_Type.Columns.Count; i2++)
                         {
-                            string name = this.dgvLand_Type.Columns[i2].Name.Trim().ToString();
+                            string name = this.dgvLand_Type.Columns[i2].Name.Trim();
                             if (name == "Pro_Id")
                             {
                                 dr[name] = PID;

@@ -176,7 +176,7 @@ namespace BuildDevelop
                     DataRow drSave = dtSave.NewRow();
                     for (int j = 0; j < dgvWater.Columns.Count; j++)
                     {
-                        string columnName = dgvWater.Columns[j].Name.Trim().ToString();
+                        string columnName = dgvWater.Columns[j].Name.Trim();
                         if (columnName == "Pro_Id")
                         {
                             drSave[columnName] = PID;

@@ -182,7 +182,7 @@ namespace BuildDevelop
                     DataRow dr = tableData.NewRow();
                     for (int j = 0; j < dgvWater.Columns.Count; j++)
                     {
-                        string colname = dgvWater.Columns[j].Name.Trim().ToString();
+                        string colname = dgvWater.Columns[j].Name.Trim();
                         if (colname == "Pro_Id")
                         {
                             dr[colname] = PID;

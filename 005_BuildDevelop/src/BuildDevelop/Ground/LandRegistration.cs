@@ -463,7 +463,7 @@ namespace BuildDevelop.Ground
             else if (control is DateTimePicker)
             {
                 DateTimePicker date = (DateTimePicker)control;
-                if (date.Text.Trim().ToString() != "")
+                if (date.Text.Trim() != "")
                 {
                     drUpdata[date.Name] = date.Value;
                 }

@@ -414,7 +414,7 @@ namespace BuildDevelop
                         {
                             for (int j = 0; j < dgvAdjuest.ColumnCount; j++)
                             {
-                                string name = dgvAdjuest.Columns[j].Name.ToString();    //获取列名
+                                string name = dgvAdjuest.Columns[j].Name;    //获取列名
                                 if (name == "Pro_Id")    //判断是是否为项目ID
                                 {
                                     dtData.Rows[row][name] = PID;   //将列首行的单元格赋值
@@ -443,7 +443,7 @@ namespace BuildDevelop
                             DataRow dr = dtData.NewRow();
                             for (int j = 0; j < dgvAdjuest.ColumnCount; j++)
                             {
-                                string name = dgvAdjuest.Columns[j].Name.ToString();    //获取列名
+                                string name = dgvAdjuest.Columns[j].Name;    //获取列名
                                 if (name == "Pro_Id")    //判断是是否为项目ID
                                 {
                                     dr[name] = PID;   //添加该行该项目ID
