@@ -149,8 +149,7 @@ namespace BuildDevelop
                         }
                         else if (ColumnName == "IDD")
                         {
-                            String id = Guid.NewGuid().ToString();
-                            drTemp["ID"] = id;
+                            drTemp["ID"] = Guid.NewGuid().ToString();
                         }
                         else if (tempdt.Columns.Contains(ColumnName))
                         {

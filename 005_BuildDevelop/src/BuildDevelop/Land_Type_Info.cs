@@ -398,8 +398,7 @@ namespace BuildDevelop
                             }
                             else if (name == "ID")
                             {
-                                string iD = System.Guid.NewGuid().ToString();
-                                dr["ID"] = iD;
+                                dr["ID"] = Guid.NewGuid().ToString();
                             }
                             else if (dt.Columns.Contains(name))
                             {

@@ -183,8 +183,7 @@ namespace BuildDevelop
                         }
                         else if (columnName == "ID")
                         {
-                            string guid = Guid.NewGuid().ToString();
-                            drSave["ID"] = guid;
+                            drSave["ID"] = Guid.NewGuid().ToString();
                         }
                         else if (dtData.Columns.Contains(columnName))
                         {

@@ -189,8 +189,7 @@ namespace BuildDevelop
                         }
                         else if (colname == "ID")
                         {
-                            string id = Guid.NewGuid().ToString();
-                            dr["ID"] = id;
+                            dr["ID"] = Guid.NewGuid().ToString();
                         }
                         else if (tableData.Columns.Contains(colname))
                         {

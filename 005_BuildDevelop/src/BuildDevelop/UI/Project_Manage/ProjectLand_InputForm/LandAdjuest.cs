@@ -450,8 +450,7 @@ namespace BuildDevelop
                                 }
                                 else if (name == "ID")
                                 {
-                                    string id = System.Guid.NewGuid().ToString();
-                                    dr["ID"] = id;    //添加该行自动生成的ID
+                                    dr["ID"] = Guid.NewGuid().ToString();    //添加该行自动生成的ID
 
                                 }
                                 else
