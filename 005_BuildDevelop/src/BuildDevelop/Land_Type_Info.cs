@@ -265,7 +265,6 @@ namespace BuildDevelop
             for (int i = 0; i < this.dgvLand_Type.Rows.Count - 1; i++)
             {
                 string tdMj = this.dgvLand_Type.Rows[i].Cells["Area"].EditedFormattedValue.ToString();
-                System.Text.RegularExpressions.Regex reg1 = new System.Text.RegularExpressions.Regex(@"^[-]?\d+[.]?\d*$");
                 if (reg1.IsMatch(tdMj) && !string.IsNullOrEmpty(tdMj))
                 {
                     dblareasum += Convert.ToDouble(tdMj);
