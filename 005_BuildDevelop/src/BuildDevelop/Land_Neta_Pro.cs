@@ -421,7 +421,7 @@ namespace BuildDevelop
         /// <returns></returns>
         public static bool IsDBC(string str)
         {
-            System.Text.UTF8Encoding utf8 = new UTF8Encoding();
+            UTF8Encoding utf8 = new UTF8Encoding();
 
             int byteCount = utf8.GetByteCount(str);
 

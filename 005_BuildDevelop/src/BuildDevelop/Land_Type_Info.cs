@@ -31,7 +31,7 @@ namespace BuildDevelop
         string PID = null;//项目ID
         land_type landtype = new land_type();
 
-        System.Text.RegularExpressions.Regex reg1 = new System.Text.RegularExpressions.Regex(@"^[-]?\d+[.]?\d*$");
+        Regex reg1 = new Regex(@"^[-]?\d+[.]?\d*$");
 
         public Land_Type_Info()
         {
@@ -481,7 +481,7 @@ namespace BuildDevelop
         /// <returns></returns> 
         public static bool IsDBC(string str)
         {
-            System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
+            UTF8Encoding encoding = new UTF8Encoding();
             int byteCount = encoding.GetByteCount(str);
             int charCount = str.Length;
             if (charCount == byteCount)

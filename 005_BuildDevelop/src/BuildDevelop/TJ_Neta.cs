@@ -510,7 +510,7 @@ namespace BuildDevelop
         }
         public static bool IsDBC(string str)
         {
-            System.Text.UTF8Encoding u8 = new System.Text.UTF8Encoding();
+            UTF8Encoding u8 = new UTF8Encoding();
             int bnum = u8.GetByteCount(str);
             int fnum = str.Length;
             if (bnum == fnum)
