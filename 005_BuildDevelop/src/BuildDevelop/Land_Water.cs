@@ -245,12 +245,12 @@ namespace BuildDevelop
         {
             if (dgvWater.Columns["Pro_Type"].Index == e.ColumnIndex && e.RowIndex >= 0)
             {
-                if (nextcol == e.ColumnIndex && nextcol == e.ColumnIndex)
+                if (nextcol == e.ColumnIndex)
                 {
                     e.CellStyle.BackColor = Color.White;
                     nextcol = null;
                 }
-                if (nextrow == e.RowIndex && nextrow == e.RowIndex)
+                if (nextrow == e.RowIndex)
                 {
                     e.CellStyle.BackColor = Color.White;
                     nextrow = null;
