@@ -228,8 +228,8 @@ namespace BuildDevelop
                             if (e.Value != null)
                             {
                                 e.Graphics.DrawString((String)e.Value, e.CellStyle.Font,
-                                    Brushes.Crimson, (float)e.CellBounds.X + 2,
-                                    (float)e.CellBounds.Y + 2, StringFormat.GenericDefault);
+                                    Brushes.Crimson, e.CellBounds.X + 2,
+                                    e.CellBounds.Y + 2, StringFormat.GenericDefault);
                             }
                         }
                         e.Graphics.DrawLine(gridLinePen, e.CellBounds.Left,
