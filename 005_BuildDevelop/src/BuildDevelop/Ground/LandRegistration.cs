@@ -319,7 +319,7 @@ namespace BuildDevelop.Ground
                 ComboBox cob = (ComboBox)control;
                 if (dtCheck.Columns.Contains(cob.Name))
                 {
-                    cob.SelectedValue = dtCheck.Rows[0][cob.Name].ToString(); ;
+                    cob.SelectedValue = dtCheck.Rows[0][cob.Name].ToString();
                 }
 
             }
@@ -471,7 +471,6 @@ namespace BuildDevelop.Ground
                 {
                     drUpdata[date.Name] = DBNull.Value;
                 }
-                ;
             }
             else
             {
