@@ -8,8 +8,7 @@ namespace BuildLandBusiness
         /// <param name="noAesStr">未加密的字符</param>
         public static string InputAES(string noAesStr)
         {
-            string aesStr = noAesStr;
-            return aesStr;
+            return noAesStr;
         }
 
         /// <summary>
@@ -18,8 +17,7 @@ namespace BuildLandBusiness
         /// <param name="AesStr">未加密的字符</param>
         public static string OutputAES(string AesStr)
         {
-            string noAesStr = AesStr;
-            return noAesStr;
+            return AesStr;
         }
     }
 }

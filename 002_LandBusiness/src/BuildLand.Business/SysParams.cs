@@ -59,7 +59,7 @@ namespace BuildLandBusiness
             if (finfo.Exists)
             {
                 sr = finfo.OpenText();
-                num = int.Parse(AES.OutputAES(sr.ReadLine()).ToString());
+                num = int.Parse(AES.OutputAES(sr.ReadLine()));
 
                 str = new string[num];
                 for (int i = 0; i < num; i++)
