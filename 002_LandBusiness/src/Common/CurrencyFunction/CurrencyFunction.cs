@@ -247,7 +247,7 @@ namespace BuildLandBusiness
         /// </summary>
         /// <param name="tableName"></param>
         /// <returns></returns>
-        public static int GetTableRowsCount(string tableName)
+        public static int GetTableMaxId(string tableName)
         {
             int maxID=0;
             DataTable dt = new DataTable();
@@ -272,7 +272,7 @@ namespace BuildLandBusiness
         /// </summary>
         /// <param name="tableName">表名</param>
         /// <returns></returns>
-        public static int GetMaxRow(string tableName)
+        public static int GetTableRowsCount(string tableName)
         {
             DataTable dt = new DataTable();
             string strSql = "select count(id) as maxValue from " + tableName;
@@ -291,7 +291,7 @@ namespace BuildLandBusiness
         /// <returns></returns>
         public static string GetTableKeyID(string projectId, string districtCode, string tableName)
         {
-            int recordCount = CurrencyFunction.GetTableRowsCount(tableName) + 1;
+            int recordCount = CurrencyFunction.GetTableMaxId(tableName) + 1;
             return projectId + "-" + districtCode + "-" + recordCount.ToString();
 
         }
