@@ -12,7 +12,7 @@ namespace BuildDevelop
     public partial class lAND_MRMainWindow : Form
     {
 
-        public static lAND_MRMainWindow s = null;
+        public static lAND_MRMainWindow Instance = null;
 
         #region 属性定义
         /// <summary>
@@ -76,7 +76,7 @@ namespace BuildDevelop
             InitializeComponent();
             LoadfrmState();
             InitForm();
-            s = this;
+            Instance = this;
         }
         /// <summary>
         /// 初始化Form内的各项空间及控件的可用性状态

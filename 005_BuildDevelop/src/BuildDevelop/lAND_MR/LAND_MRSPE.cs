@@ -36,7 +36,7 @@ namespace BuildDevelop.lAND_MR
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            lAND_MRMainWindow.s.tbImport_Click(sender, e);
+            lAND_MRMainWindow.Instance.tbImport_Click(sender, e);
             InitForm();
         }
     }
