@@ -193,8 +193,7 @@ namespace BuildDevelop
         {
             foreach (Control c in plLeft.Controls)
             {
-                BaseForm form = c as BaseForm;
-                return form;
+                return c as BaseForm;
             }
             return null;
         }

@@ -150,8 +150,7 @@ namespace BuildDevelop
         {
             foreach (Control ctr in plLeft.Controls)
             {
-                BaseForm frm = ctr as BaseForm;
-                return frm;
+                return ctr as BaseForm;
             }
             return null;
         }

@@ -162,8 +162,7 @@ namespace BuildDevelop
         {
             foreach (Control c in this.plLeft.Controls)
             {
-                BaseForm frm = c as BaseForm;
-                return frm;
+                return c as BaseForm;
             }
             return null;
         }

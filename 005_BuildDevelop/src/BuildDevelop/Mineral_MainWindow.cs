@@ -177,8 +177,7 @@ namespace BuildDevelop
         {
             foreach (Control control in plLeft.Controls)
             {
-                BaseForm form = control as BaseForm;
-                return form;
+                return control as BaseForm;
             }
             return null;
         }

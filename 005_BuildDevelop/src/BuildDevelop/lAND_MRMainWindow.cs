@@ -146,7 +146,7 @@ namespace BuildDevelop
                 if (MessageBox.Show("您确定退出本系统吗？", "系统提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     InsertfrmState();
-                    BaseForm f = GetForm() as BaseForm;
+                    BaseForm f = GetForm();
                     if (f != null && f.IsChangeData)
                     {
                         if (f.Name.Trim().ToUpper() != "OTHERFILES")
@@ -717,7 +717,7 @@ namespace BuildDevelop
             TreeNode treeNode = tvTop.SelectedNode;
             if (treeNode != null)
             {
-                BaseForm f = GetForm() as BaseForm;
+                BaseForm f = GetForm();
                 if (f != null && f.IsChangeData)
                 {
                     if (f.Name.Trim().ToUpper() != "OTHERFILES")
@@ -748,7 +748,7 @@ namespace BuildDevelop
             TreeNode treeNode = tvButtom.SelectedNode;
             if (treeNode != null)
             {
-                BaseForm f = GetForm() as BaseForm;
+                BaseForm f = GetForm();
                 if (f != null && f.IsChangeData)
                 {
                     if (DialogResult.Yes == MessageBox.Show("你已修改过数据，是否需要先进行保存再切换页面?"

@@ -131,11 +131,9 @@ namespace BuildDevelop
 
         private BaseForm GetForm()
         {
-            BaseForm fm = null;
             foreach (Control cl in plLeft.Controls)
             {
-                fm = cl as BaseForm;
-                return fm;
+                return cl as BaseForm;
             }
             return null;
         }
