@@ -249,7 +249,7 @@ namespace BuildDevelop
             {
                 if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")
                 {
-                    string name = treeNode.Name.ToString();
+                    string name = treeNode.Name;
                     switch (name)
                     {
                         case "nodeProject":
@@ -469,7 +469,7 @@ namespace BuildDevelop
             tvButtom.Nodes.Clear();
             if (tvTop.SelectedNode != null)
             {
-                if (!tvTop.SelectedNode.Name.ToString().Equals("nodeRoot"))
+                if (!tvTop.SelectedNode.Name.Equals("nodeRoot"))
                 {
                     tvButtom.Nodes.Clear();
                     string proName = string.Empty;

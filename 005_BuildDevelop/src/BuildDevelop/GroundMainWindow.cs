@@ -200,7 +200,7 @@ namespace BuildDevelop
                 if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")//当项目主键时，检查是否可用
                 {
 
-                    string nodeName = treeNode.Name.ToString();
+                    string nodeName = treeNode.Name;
 
                     switch (nodeName)
                     {
@@ -420,7 +420,7 @@ namespace BuildDevelop
             tvButtom.Nodes.Clear();
             if (tvTop.SelectedNode != null)
             {
-                if (!tvTop.SelectedNode.Name.ToString().Equals("nodeRoot"))
+                if (!tvTop.SelectedNode.Name.Equals("nodeRoot"))
                 {
                     tvButtom.Nodes.Clear();
                     string projName = string.Empty;

@@ -212,7 +212,7 @@ namespace BuildDevelop
             {
                 if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")
                 {
-                    switch (treeNode.Name.ToString())
+                    switch (treeNode.Name)
                     {
                         case "nodeProject":
                             #region 工具条属性
@@ -437,7 +437,7 @@ namespace BuildDevelop
         {
             if (tvTop.SelectedNode != null)
             {
-                if (tvTop.SelectedNode.Name.ToString() == "nodeProject")
+                if (tvTop.SelectedNode.Name == "nodeProject")
                 {
                     tvButtom.Nodes.Clear();
                     string projName = string.Empty;

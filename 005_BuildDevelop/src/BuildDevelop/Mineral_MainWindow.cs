@@ -239,7 +239,7 @@ namespace BuildDevelop
             {
                 if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")
                 {
-                    switch (treeNode.Name.ToString())
+                    switch (treeNode.Name)
                     {
                         case "nodeProject":
                             tbDel.Enabled = true;
@@ -456,7 +456,7 @@ namespace BuildDevelop
             tvButtom.Nodes.Clear();
             if (tvTop.SelectedNode != null)
             {
-                if (!tvTop.SelectedNode.Name.ToString().Equals("nodeRoot"))
+                if (!tvTop.SelectedNode.Name.Equals("nodeRoot"))
                 {
                     tvButtom.Nodes.Clear();
                     /*建立业务树根结点*/

@@ -240,7 +240,7 @@ namespace BuildDevelop
                 if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")
                 {
                     #region 重建工具条和快捷菜单
-                    switch (treeNode.Name.ToString())
+                    switch (treeNode.Name)
                     {
                         case "nodeProject":
                             //启用其它的工具条
@@ -467,7 +467,7 @@ namespace BuildDevelop
             tvButtom.Nodes.Clear();
             if (tvTop.SelectedNode != null)
             {
-                if (!tvTop.SelectedNode.Name.ToString().Equals("nodeRoot"))
+                if (!tvTop.SelectedNode.Name.Equals("nodeRoot"))
                 {
                     tvButtom.Nodes.Clear();
                     

@@ -179,7 +179,7 @@ namespace BuildDevelop
             {
                 if (treeNode.Name != "tnVirNo1" && treeNode.Name != "tnVirNo2" && treeNode.Name != "rootNode")
                 {
-                    switch (treeNode.Name.ToString())
+                    switch (treeNode.Name)
                     {
                         case "nodeProject":
 
@@ -401,7 +401,7 @@ namespace BuildDevelop
             tvButtom.Nodes.Clear();
             if (tvTop.SelectedNode != null)
             {
-                if (!tvTop.SelectedNode.Name.ToString().Equals("nodeRoot"))
+                if (!tvTop.SelectedNode.Name.Equals("nodeRoot"))
                 {
                     this.tvButtom.Nodes.Clear();
                     string treeRootText = string.Empty;
