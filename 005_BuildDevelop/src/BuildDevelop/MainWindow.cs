@@ -141,7 +141,7 @@ namespace BuildDevelop
                         }
                     }
                     string DeleteCopyPath = System.Windows.Forms.Application.StartupPath + "\\copy.txt";
-                    System.IO.FileInfo DeleteCopyPathInfo = new FileInfo(DeleteCopyPath);
+                    FileInfo DeleteCopyPathInfo = new FileInfo(DeleteCopyPath);
                     if (DeleteCopyPathInfo.Exists)
                     {
                         DeleteCopyPathInfo.Delete();

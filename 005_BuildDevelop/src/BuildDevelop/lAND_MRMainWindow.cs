@@ -164,7 +164,7 @@ namespace BuildDevelop
                         }
                     }
                     string FileName = System.Windows.Forms.Application.StartupPath + "\\copy.txt";
-                    System.IO.FileInfo fi = new System.IO.FileInfo(FileName);
+                    FileInfo fi = new FileInfo(FileName);
                     if (fi.Exists)
                     {
                         fi.Delete();

@@ -117,7 +117,7 @@ namespace BuildDevelop
                         }
                     }
                     string inputFile = Application.StartupPath + "\\copy.txt";
-                    System.IO.FileInfo t = new System.IO.FileInfo(inputFile);
+                    FileInfo t = new FileInfo(inputFile);
                     if (t.Exists)
                     {
                         t.Delete();
