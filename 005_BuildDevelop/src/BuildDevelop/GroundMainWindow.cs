@@ -177,7 +177,7 @@ namespace BuildDevelop
                     else
                     {
                         bool result = frm.SaveData();
-                        if (result == true)
+                        if (result)
                         {
                             MessageBox.Show("保存成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }

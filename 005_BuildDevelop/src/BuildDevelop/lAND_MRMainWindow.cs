@@ -811,11 +811,11 @@ namespace BuildDevelop
                 }
                 MessageBox.Show("该业务的必备材料" + str + "未上传", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            else if (b1 == false)
+            else if (!b1)
             {
                 MessageBox.Show("该业务为“压覆矿产资源申请调查”类业务，需要录入影响区范围坐标", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            else if (b2 == false)
+            else if (!b2)
             {
                 MessageBox.Show("该业务为“压覆矿产资源申请调查”类业务，需要录红线范围坐标", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

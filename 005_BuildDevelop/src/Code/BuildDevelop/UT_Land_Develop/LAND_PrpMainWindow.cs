@@ -155,7 +155,7 @@ namespace BuildDevelop
                 if ((fm = GetForm()) != null)
                 {
                     string retCheck = "";
-                    if (fm.CheckData(out retCheck) == false)
+                    if (!fm.CheckData(out retCheck))
                     {
                         MessageBox.Show(retCheck, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -763,7 +763,7 @@ namespace BuildDevelop
                 this.tvTop.LabelEdit = false;
                 return;
             }
-            if (Function.CheckStr(e.Label) == false)
+            if (!Function.CheckStr(e.Label))
             {
                 MessageBox.Show("不能包含非法字符！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 e.CancelEdit = true;
