@@ -305,55 +305,55 @@ namespace BuildDevelop
         {
             if ((tvTop.SelectedNode != null && tvTop.SelectedNode.Tag != null) || (tvButtom.SelectedNode != null && tvButtom.SelectedNode.Tag != null))
             {
-                int druFile = 0;
-                List<string> driId = Check();
-                List<string> driIdFiles = CheckFiles(out druFile);
-                List<string> driIdInfo = CheckInfo();
-                string Fromfiles;
-                if (driIdInfo.Count > 0)
+                int num = 0;
+                List<string> missingFiles = Check();
+                List<string> missingAttachments = CheckFiles(out num);
+                List<string> missingInfo = CheckInfo();
+                string text;
+                if (missingInfo.Count > 0)
                 {
-                    Fromfiles = "";
-                    for (int i = 0; i < driIdInfo.Count; i++)
+                    text = "";
+                    for (int i = 0; i < missingInfo.Count; i++)
                     {
-                        if (driIdInfo[i].Trim() == "请选择要导出项目结点")
+                        if (missingInfo[i].Trim() == "请选择要导出项目结点")
                         {
                             MessageBox.Show("请选择要检查的项目!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;
                         }
-                        Fromfiles += driIdInfo[i] + "，";
+                        text += missingInfo[i] + "，";
 
                     }
-                    MessageBox.Show(Fromfiles + "是必填项,不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(text + "是必填项,不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                else if (driId.Count > 0)
+                else if (missingFiles.Count > 0)
                 {
-                    Fromfiles = "";
-                    for (int i = 0; i < driId.Count; i++)
+                    text = "";
+                    for (int i = 0; i < missingFiles.Count; i++)
                     {
-                        if (driId[i].Trim() == "请选择要导出项目结点")
+                        if (missingFiles[i].Trim() == "请选择要导出项目结点")
                         {
                             MessageBox.Show("请选择要检查的项目!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;
                         }
-                        Fromfiles += "《" + driId[i] + "》";
+                        text += "《" + missingFiles[i] + "》";
 
                     }
-                    MessageBox.Show("该业务的必备材料" + Fromfiles + "未上传", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("该业务的必备材料" + text + "未上传", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                else if (driIdFiles.Count > 0)
+                else if (missingAttachments.Count > 0)
                 {
-                    Fromfiles = "";
-                    for (int i = 0; i < driIdFiles.Count; i++)
+                    text = "";
+                    for (int i = 0; i < missingAttachments.Count; i++)
                     {
-                        if (driIdFiles[i].Trim() == "请选择要导出项目结点")
+                        if (missingAttachments[i].Trim() == "请选择要导出项目结点")
                         {
                             MessageBox.Show("请选择要检查的项目!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;
                         }
-                        Fromfiles += "《" + driIdFiles[i] + "》";
+                        text += "《" + missingAttachments[i] + "》";
 
                     }
-                    MessageBox.Show("该业务的必备材料" + Fromfiles + "必须上传其中" + druFile + "条附件", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("该业务的必备材料" + text + "必须上传其中" + num + "条附件", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
@@ -745,55 +745,55 @@ namespace BuildDevelop
         /// <param name="e"></param>
         private void tbDataExport_Click(object sender, EventArgs e)
         {
-            int druFile = 0;
-            List<string> driId = Check();
-            List<string> driIdFiles = CheckFiles(out druFile);
-            List<string> driIdInfo = CheckInfo();
-            string Fromfiles;
-            if (driIdInfo.Count > 0)
+            int num = 0;
+            List<string> missingFiles = Check();
+            List<string> missingAttachments = CheckFiles(out num);
+            List<string> missingInfo = CheckInfo();
+            string text;
+            if (missingInfo.Count > 0)
             {
-                Fromfiles = "";
-                for (int i = 0; i < driIdInfo.Count; i++)
+                text = "";
+                for (int i = 0; i < missingInfo.Count; i++)
                 {
-                    if (driIdInfo[i].Trim() == "请选择要导出项目结点")
+                    if (missingInfo[i].Trim() == "请选择要导出项目结点")
                     {
                         MessageBox.Show("请选择要导出的项目!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    Fromfiles += driIdInfo[i] + "，";
+                    text += missingInfo[i] + "，";
                     
                 }
-                MessageBox.Show(Fromfiles + "是必填项,不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(text + "是必填项,不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            else if (driId.Count > 0)
+            else if (missingFiles.Count > 0)
             {
-                Fromfiles = "";
-                for (int i = 0; i < driId.Count; i++)
+                text = "";
+                for (int i = 0; i < missingFiles.Count; i++)
                 {
-                    if (driId[i].Trim() == "请选择要导出项目结点")
+                    if (missingFiles[i].Trim() == "请选择要导出项目结点")
                     {
                         MessageBox.Show("请选择要导出的项目!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    Fromfiles += "《" + driId[i] + "》";
+                    text += "《" + missingFiles[i] + "》";
                     
                 }
-                MessageBox.Show("该业务的必备材料" + Fromfiles + "未上传", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("该业务的必备材料" + text + "未上传", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            else if (driIdFiles.Count > 0)
+            else if (missingAttachments.Count > 0)
             {
-                Fromfiles = "";
-                for (int i = 0; i < driIdFiles.Count; i++)
+                text = "";
+                for (int i = 0; i < missingAttachments.Count; i++)
                 {
-                    if (driIdFiles[i].Trim() == "请选择要导出项目结点")
+                    if (missingAttachments[i].Trim() == "请选择要导出项目结点")
                     {
                         MessageBox.Show("请选择要导出的项目!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    Fromfiles += "《" + driIdFiles[i] + "》";
+                    text += "《" + missingAttachments[i] + "》";
                   
                 }
-                MessageBox.Show("该业务的必备材料" + Fromfiles + "必须上传其中" + druFile + "条附件", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("该业务的必备材料" + text + "必须上传其中" + num + "条附件", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
@@ -840,8 +840,8 @@ namespace BuildDevelop
                 tvTop.LabelEdit = false;
                 return;
             }
-            DialogResult groDlt = MessageBox.Show("是否确认更改为：" + e.Label + "?", "系统提示", MessageBoxButtons.YesNo);
-            if (groDlt == DialogResult.Yes)
+            DialogResult result = MessageBox.Show("是否确认更改为：" + e.Label + "?", "系统提示", MessageBoxButtons.YesNo);
+            if (result == DialogResult.Yes)
             {
                 if (Function.CheckStr(e.Label))
                 {
@@ -885,12 +885,12 @@ namespace BuildDevelop
         {
             SysTableClass sysTableClass = new SysTableClass();
             DataTable dt = sysTableClass.Get_sysCtn_Paramter();
-            string groCtn = "0";
+            string ctnCode = "0";
             if (dt.Rows.Count > 0)
             {
-                groCtn = dt.Rows[0]["Ctn_Code"].ToString();
+                ctnCode = dt.Rows[0]["Ctn_Code"].ToString();
             }
-            SelectCity selectCity = new SelectCity(this, 4, int.Parse(groCtn), 0);
+            SelectCity selectCity = new SelectCity(this, 4, int.Parse(ctnCode), 0);
             selectCity.ShowDialog();
             selectCity.Dispose();
         }
@@ -994,52 +994,52 @@ namespace BuildDevelop
         /// <returns></returns>
         public List<string> Check()
         {
-            List<string> driId = new List<string>();
+            List<string> missingFiles = new List<string>();
             if (tvTop.SelectedNode == null || tvTop.SelectedNode.Name != "nodeProject")
             {
-                driId.Add("请选择要导出项目结点");
-                return driId;
+                missingFiles.Add("请选择要导出项目结点");
+                return missingFiles;
             }
             if (tvButtom.SelectedNode != null && tvButtom.SelectedNode.Name != "rootNode")
             {
-                driId.Add("请选择要导出项目结点");
-                return driId;
+                missingFiles.Add("请选择要导出项目结点");
+                return missingFiles;
             }
             DataTable dtRequire = null;
             string[] fileNo = null;
-            string inrang = null;
-            DataTable groType = sys_any.GetDataByBusiness_Type(tvTop.SelectedNode.Parent.Tag.ToString());
-            for (int i = 0; i < groType.Rows.Count; i++)
+            string allFileNo = null;
+            DataTable fileGroups = sys_any.GetDataByBusiness_Type(tvTop.SelectedNode.Parent.Tag.ToString());
+            for (int i = 0; i < fileGroups.Rows.Count; i++)
             {
-                if (i == groType.Rows.Count - 1)                    // 如果是部件文件最后一行
+                if (i == fileGroups.Rows.Count - 1)                    // 如果是部件文件最后一行
                 {
-                    inrang += groType.Rows[i]["File_No"].ToString();
+                    allFileNo += fileGroups.Rows[i]["File_No"].ToString();
 
                 }
                 else
                 {
 
-                    inrang += groType.Rows[i]["File_No"].ToString() + ",";
+                    allFileNo += fileGroups.Rows[i]["File_No"].ToString() + ",";
                 }
-                fileNo = inrang.Split(',');
+                fileNo = allFileNo.Split(',');
             }
 
             dtRequire = sysTableClass.GetRequireById(tvTop.SelectedNode.Parent.Tag.ToString(), fileNo);
             if (dtRequire != null && dtRequire.Rows.Count > 0)
             {
-                string tabName = "";
+                string fileName = "";
                 foreach (DataRow dr in dtRequire.Rows)
                 {
                     string strFileNo = dr["File_No"].ToString();
-                    tabName = SysTableClass.GetFileDictName(strFileNo);
-                    DataTable drtopt = bL_File_List_TableClass.GetDataByFile_NoAndPro_ID(proId, strFileNo);
-                    if (!(drtopt.Rows.Count > 0))
+                    fileName = SysTableClass.GetFileDictName(strFileNo);
+                    DataTable uploaded = bL_File_List_TableClass.GetDataByFile_NoAndPro_ID(proId, strFileNo);
+                    if (!(uploaded.Rows.Count > 0))
                     {
-                        driId.Add(tabName);
+                        missingFiles.Add(fileName);
                     }
                 }
             }
-            return driId;
+            return missingFiles;
         }
 
         /// <summary>
@@ -1050,33 +1050,33 @@ namespace BuildDevelop
         public List<string> CheckFiles(out int num)
         {
 
-            List<string> driId = new List<string>();
+            List<string> missingFiles = new List<string>();
             if (tvTop.SelectedNode == null || tvTop.SelectedNode.Name != "nodeProject")
             {
-                driId.Add("请选择要导出项目结点");
+                missingFiles.Add("请选择要导出项目结点");
                 num = 0;
-                return driId;
+                return missingFiles;
             }
             if (tvButtom.SelectedNode != null && tvButtom.SelectedNode.Name != "rootNode")
             {
-                driId.Add("请选择要导出项目结点");
+                missingFiles.Add("请选择要导出项目结点");
                 num = 0;
-                return driId;
+                return missingFiles;
             }
             int outnum = 0;
-            DataTable groType_no = sys_any.GetDataByBusiness_Type(tvTop.SelectedNode.Parent.Tag.ToString());
-            for (int i = 0; i < groType_no.Rows.Count; i++)
+            DataTable fileGroups = sys_any.GetDataByBusiness_Type(tvTop.SelectedNode.Parent.Tag.ToString());
+            for (int i = 0; i < fileGroups.Rows.Count; i++)
             {
                 int n = 0;
                 string[] fileNo = null;
                 DataTable dtRequire1 = null;
-                fileNo = groType_no.Rows[i]["File_No"].ToString().Split(',');
+                fileNo = fileGroups.Rows[i]["File_No"].ToString().Split(',');
                 dtRequire1 = sysTableClass.GetRequire(tvTop.SelectedNode.Parent.Tag.ToString(), fileNo);
-                outnum = Convert.ToInt32(groType_no.Rows[i]["Num"]);
+                outnum = Convert.ToInt32(fileGroups.Rows[i]["Num"]);
                 for (int j = 0; j < fileNo.Length; j++)
                 {
-                    int aa = sys_any.GetDataNum(tvTop.SelectedNode.Tag.ToString(), fileNo[j]);
-                    if (aa > 0)
+                    int count = sys_any.GetDataNum(tvTop.SelectedNode.Tag.ToString(), fileNo[j]);
+                    if (count > 0)
                     {
                         n++;
                     }
@@ -1085,24 +1085,24 @@ namespace BuildDevelop
                 {
                     if (dtRequire1 != null && dtRequire1.Rows.Count > 0)
                     {
-                        string tabName = "";
+                        string fileName = "";
                         foreach (DataRow dr in dtRequire1.Rows)
                         {
                             string strFileNo = dr["File_No"].ToString();
-                            tabName = SysTableClass.GetFileDictName(strFileNo);
+                            fileName = SysTableClass.GetFileDictName(strFileNo);
                             DataTable dt = bL_File_List_TableClass.GetDataByFile_NoAndPro_ID(proId, strFileNo);
                             if (!(dt.Rows.Count > 0))
                             {
-                                driId.Add(tabName);
+                                missingFiles.Add(fileName);
                             }
                         }
                         num = outnum;
-                        return driId;
+                        return missingFiles;
                     }
                 }
             }
             num = outnum;
-            return driId;
+            return missingFiles;
         }
         /// <summary>
         /// 检查业务必备信息
@@ -1114,18 +1114,18 @@ namespace BuildDevelop
             DataTable dtInfo = sys_check.GetDataByType(type);
             List<string> ltListtab = new List<string>();
             List<string> ltInfo = new List<string>();
-            List<string> driId = new List<string>();
+            List<string> missingInfo = new List<string>();
             //要导出项目结点没选中
             if (tvTop.SelectedNode == null || tvTop.SelectedNode.Name != "nodeProject")
             {
-                driId.Add("请选择要导出项目结点");
-                return driId;
+                missingInfo.Add("请选择要导出项目结点");
+                return missingInfo;
             }
             if (tvButtom.SelectedNode != null && tvButtom.SelectedNode.Name != "rootNode")
             {
-                driId.Add("请选择要导出项目结点");
+                missingInfo.Add("请选择要导出项目结点");
 
-                return driId;
+                return missingInfo;
             }
             if (dtInfo.Rows.Count > 0)
             {
@@ -1160,14 +1160,14 @@ namespace BuildDevelop
                         {
                             if (string.IsNullOrWhiteSpace(dt2.Rows[0][column].ToString().Trim()))
                             {
-                                driId.Add(dr["remark"].ToString());
+                                missingInfo.Add(dr["remark"].ToString());
                             }
                         }
                     }
                 }
             }
 
-            return driId;
+            return missingInfo;
         }
 
         /// <summary>
@@ -1259,8 +1259,8 @@ namespace BuildDevelop
         }
         private void tsUpdate_Click(object sender, EventArgs e)
         {
-            UpdateJournal geologic_ = new UpdateJournal();
-            geologic_.ShowDialog();
+            UpdateJournal update = new UpdateJournal();
+            update.ShowDialog();
         }
 
         /// <summary>
