@@ -204,10 +204,10 @@ namespace BuildDevelop
                 BaseForm subForm = this.GetForm();
                 if (subForm != null)
                 {
-                    string _mMsg = "";
-                    if (!subForm.CheckData(out _mMsg))
+                    string msg = "";
+                    if (!subForm.CheckData(out msg))
                     {
-                        MessageBox.Show(_mMsg, "系统提示", MessageBoxButtons.OK,
+                        MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
                         return;
                     }
@@ -288,9 +288,9 @@ namespace BuildDevelop
         {
             if (tvTop.SelectedNode != null || tvButtom.SelectedNode != null)
             {
-                int _num = 0;
+                int num = 0;
                 List<string> requitnameList = Check();//判断备件材料是否有缺失，如果有就返回缺失备件材料的名字
-                List<string> filesList = CheckFiles(out _num);//检查附件材料信息
+                List<string> filesList = CheckFiles(out num);//检查附件材料信息
                 List<string> requireInfoList = CheckInfo();
                 if (requireInfoList.Count > 0)
                 {
@@ -337,7 +337,7 @@ namespace BuildDevelop
                         }
                         requirestr = requirestr + "《" + filesList[i] + "》";
                     }
-                    MessageBox.Show("该业务的必备材料" + requirestr + "必须上传其中" + _num + "条附件", "系统提示", MessageBoxButtons.OK,
+                    MessageBox.Show("该业务的必备材料" + requirestr + "必须上传其中" + num + "条附件", "系统提示", MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
                 }
                 else
@@ -721,9 +721,9 @@ namespace BuildDevelop
         /// <param name="e"></param>
         private void tbDataExport_Click(object sender, EventArgs e)
         {
-            int _num = 0;
+            int num = 0;
             List<string> reportList = Check();//判断备件材料是否有缺失，如果有就返回缺失备件材料的名字
-            List<string> filesList = CheckFiles(out _num);//检查附件材料信息
+            List<string> filesList = CheckFiles(out num);//检查附件材料信息
             List<string> requireInfoList = CheckInfo();
             if (requireInfoList.Count > 0)
             {
@@ -770,7 +770,7 @@ namespace BuildDevelop
                     }
                     requirestr = requirestr + "《" + filesList[i] + "》";
                 }
-                MessageBox.Show("该业务的必备材料" + requirestr + "必须上传其中" + _num + "条附件", "系统提示", MessageBoxButtons.OK,
+                MessageBox.Show("该业务的必备材料" + requirestr + "必须上传其中" + num + "条附件", "系统提示", MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
             }
             else

@@ -781,8 +781,8 @@ namespace BuildDevelop
             //检查可不备附件
             List<string> strListModify = CheckFiles(out num);
             List<string> strListInfo = CheckInfo();
-            bool b1 = CheckPnt();
-            bool b2 = CheckHXFW();
+            bool pntOk = CheckPnt();
+            bool hxfwOk = CheckHXFW();
             if (strListInfo.Count > 0)
             {
                 string str = "";
@@ -811,11 +811,11 @@ namespace BuildDevelop
                 }
                 MessageBox.Show("该业务的必备材料" + str + "未上传", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            else if (!b1)
+            else if (!pntOk)
             {
                 MessageBox.Show("该业务为“压覆矿产资源申请调查”类业务，需要录入影响区范围坐标", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            else if (!b2)
+            else if (!hxfwOk)
             {
                 MessageBox.Show("该业务为“压覆矿产资源申请调查”类业务，需要录红线范围坐标", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -1341,8 +1341,8 @@ namespace BuildDevelop
         /// </summary>
         private void tsUpdate_Click(object sender, EventArgs e)
         {
-            UpdateJournal MR_About = new UpdateJournal();
-            MR_About.ShowDialog();
+            UpdateJournal update = new UpdateJournal();
+            update.ShowDialog();
         }
         #region ListInBuilding.frmProjectEditor专用方法
 

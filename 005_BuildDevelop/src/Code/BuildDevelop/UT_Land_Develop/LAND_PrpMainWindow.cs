@@ -1175,8 +1175,8 @@ namespace BuildDevelop
 
         private void tsUpdate_Click(object sender, EventArgs e)
         {
-            UpdateJournal about = new UpdateJournal();
-            about.ShowDialog();
+            UpdateJournal update = new UpdateJournal();
+            update.ShowDialog();
         }
     }
 }
