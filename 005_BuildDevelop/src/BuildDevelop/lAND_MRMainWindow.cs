@@ -58,7 +58,7 @@ namespace BuildDevelop
         //判断窗体是否关闭 如果已通过excel打开过窗体，则不需要在关闭时候再进行判断是否关闭
         private bool checkClose = false;
 
-        string SysfilePath = @SysParams.strHelpFolder + @"\四川省国土资源金土工程报盘软件-矿产资源审批用户使用手册.chm";
+        string SysfilePath = SysParams.strHelpFolder + @"\四川省国土资源金土工程报盘软件-矿产资源审批用户使用手册.chm";
 
         Pro_Info_Services pro_info = new Pro_Info_Services();
 
