@@ -561,7 +561,7 @@ namespace BuildDevelop
 
                     if (prjoId != null)
                     {
-                        if (dt.Rows[i]["ID"].ToString() == (prjoId).Trim())
+                        if (dt.Rows[i]["ID"].ToString() == prjoId.Trim())
                         {
                             tvTop.SelectedNode = treeNode;
                             this.proId = prjoId;

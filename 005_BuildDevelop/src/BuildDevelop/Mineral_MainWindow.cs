@@ -303,7 +303,7 @@ namespace BuildDevelop
                                 MessageBoxIcon.Error);
                             return;
                         }
-                        requirestr += requireInfoList[i] + "，"; ;
+                        requirestr += requireInfoList[i] + "，";
                     }
                     MessageBox.Show(requirestr + "是必填项,不能为空！", "系统提示", MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
@@ -434,7 +434,7 @@ namespace BuildDevelop
                     tmpNode.ContextMenuStrip = tmpConMenu;
                     rootNode.Nodes.Add(tmpNode);
 
-                    if ((j == dt.Rows.Count - 1))
+                    if (j == dt.Rows.Count - 1)
                     {
                         tvTop.SelectedNode = tmpNode;
                         treeRootNodeButtom.ContextMenuStrip = null;
@@ -567,7 +567,7 @@ namespace BuildDevelop
                     }
                     else
                     {
-                        if ((j == dt.Rows.Count - 1))
+                        if (j == dt.Rows.Count - 1)
                         {
                             tvTop.SelectedNode = tmpNode;
                             treeRootNodeButtom.ContextMenuStrip = null;
@@ -736,7 +736,7 @@ namespace BuildDevelop
                             MessageBoxIcon.Error);
                         return;
                     }
-                    requirestr += requireInfoList[i] + "，"; ;
+                    requirestr += requireInfoList[i] + "，";
                 }
                 MessageBox.Show(requirestr + "是必填项,不能为空！", "系统提示", MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);

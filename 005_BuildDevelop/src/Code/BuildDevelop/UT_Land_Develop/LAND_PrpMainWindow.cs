@@ -419,7 +419,7 @@ namespace BuildDevelop
                         TreeNode nodeVirOne4 = new TreeNode();
                         nodeVirOne4.Name = "tnVirNo1";
                         tvButtom.Nodes.Add(nodeVirOne4);
-                        TreeNode TreeRootNode1 = new TreeNode(treeRootText); ;
+                        TreeNode TreeRootNode1 = new TreeNode(treeRootText);
                         TreeRootNode1.Tag = "0";
                         TreeRootNode1.Name = "rootNode";
                         tvButtom.Nodes.Add(TreeRootNode1);
