@@ -1043,8 +1043,6 @@ namespace BuildDevelop
                         }
                         else if (dr["Table_Name"].ToString() != tableName[tableName.Count - 1])
                         {
-                            string s1 = tableName[tableName.Count - 1];
-                            string s2 = dr["Table_Name"].ToString();
                             tableName.Add(dr["Table_Name"].ToString());
                         }
                     }

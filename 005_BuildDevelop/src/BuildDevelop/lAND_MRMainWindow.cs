@@ -1222,8 +1222,6 @@ namespace BuildDevelop
                         {
                             if (r["Table_Name"].ToString() != strList[strList.Count - 1])
                             {
-                                string tableName = strList[strList.Count - 1];
-                                string strTable = r["Table_Name"].ToString();
                                 strList.Add(r["Table_Name"].ToString());
                             }
                         }

@@ -1061,8 +1061,6 @@ namespace BuildDevelop
                     {
                         if (row["Table_Name"].ToString() != lstr[lstr.Count - 1])
                         {
-                            string one = lstr[lstr.Count - 1];
-                            string two = row["Table_Name"].ToString();
                             lstr.Add(row["Table_Name"].ToString());
                         }
                     }
